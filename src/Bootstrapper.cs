@@ -1,7 +1,5 @@
 using Valvovo.Net.Interop;
-using Valvovo.Net.Configuration;
 using Valvovo.Net.Localization;
-using Valvovo.Net.Notification;
 using DevExpress.Xpf.Core;
 using Valvovo.PosSmartDevice.ViewModel;
 using Valvovo.PosSmartDevice.View;

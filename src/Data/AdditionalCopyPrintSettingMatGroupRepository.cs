@@ -1,4 +1,4 @@
-using Valvovo.Net.App;
+using static Valvovo.Net.App;
 using Valvovo.Net.Interop;
 using Valvovo.PosSmartDevice.Data.Repositories;
 using Valvovo.PosSmartDevice.Helpers;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
 using System.Text;
-using Valvovo.Net.App;
+using static Valvovo.Net.App;
 using Valvovo.Net.Interop;
 using Valvovo.PosSmartDevice.Data.Repositories;
 using Valvovo.PosSmartDevice.Helpers;

@@ -1,6 +1,7 @@
-using Valvovo.Net.App;
+using static Valvovo.Net.App;
 using Valvovo.Net.Interop;
 using Valvovo.PosSmartDevice.Data.Repositories;
+using Valvovo.PosSmartDevice.Enum;
 using Valvovo.PosSmartDevice.Helpers;
 using Valvovo.PosSmartDevice.Model;
 using System;
@@ -121,8 +122,8 @@ namespace Valvovo.PosSmartDevice.Data
                 }
                 // When no filter state has been saved, NoFilter is returned so the caller always
                 // receives a value to apply.
-                if (ds.Tables[0].Rows.Count == 0 && stateType == (int)GridStateDefaultEnum.GridFilterState)
-                    defaultReadList.Add(((int)GridFilterModeEnum.NoFilter).ToString());
+                if (ds.Tables[0].Rows.Count == 0 && stateType == (int)ShiftGridColumnsStateType.ShiftFilter)
+                    defaultReadList.Add(((int)FilterShiftState.ShiftFromDate).ToString());
             }
             catch (Exception ex)
             {

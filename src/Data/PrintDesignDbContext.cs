@@ -1,4 +1,4 @@
-using Valvovo.Net.App;
+using static Valvovo.Net.App;
 using Valvovo.PosSmartDevice.Model;
 using Valvovo.PosSmartDevice.Model.AdditionalCopyPS;
 using System.Data.Entity;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using Valvovo.Net.App;
+using static Valvovo.Net.App;
 using Valvovo.Net.Interop;
 using Valvovo.PosSmartDevice.Data.Repositories;
 using Valvovo.PosSmartDevice.Enum;

@@ -1,13 +1,12 @@
 namespace Valvovo.PosSmartDevice.Data
 {
-    using Valvovo.Net.App;
+    using static Valvovo.Net.App;
     using Valvovo.Net.Interop;
     using Valvovo.PosSmartDevice.Data.Repositories;
     using Valvovo.PosSmartDevice.Enum;
     using Valvovo.PosSmartDevice.Helpers;
     using Valvovo.PosSmartDevice.Model;
     using Valvovo.PosSmartDevice.Model.DriverOrdersSummary.Sections;
-    using Valvovo.PosSmartDevice.Model.ItemPriceSelection.Sections;
     using Valvovo.PosSmartDevice.Model.SalesOrder.SectionLayouts;
     using Valvovo.PosSmartDevice.Model.SalesOrder.Sections;
     using Valvovo.PosSmartDevice.Model.SalesOrders.Sections;
@@ -151,6 +150,8 @@ namespace Valvovo.PosSmartDevice.Data
 
             PrintDesignType printDesignType = PrintDesignType.Sales;
 
+            bool isGCCEnabled = new PrintDesignRepository().IsGCCSystemEnabled();
+
             try
             {
                 using (SqlConnection connection = new SqlConnection(FileInfo.ConnectionString))
@@ -191,7 +192,7 @@ namespace Valvovo.PosSmartDevice.Data
                                             // layout itself starts with empty XML, is not visible
                                             // and has no message presenter. The caption is
                                             // localized at load time rather than stored.
-                                            section = new HeaderPrintSection(shiftRight: false)
+                                            section = new HeaderPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
@@ -199,7 +200,7 @@ namespace Valvovo.PosSmartDevice.Data
                                                 ResourceText = LocalizationHelper.GetTextValue("HeaderInfo"),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new HeaderPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new HeaderPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -216,7 +217,7 @@ namespace Valvovo.PosSmartDevice.Data
                                                 ResourceText = LocalizationHelper.GetTextValue("HeaderInfo"),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new HeaderPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new HeaderPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -224,7 +225,7 @@ namespace Valvovo.PosSmartDevice.Data
                                             };
                                             break;
                                         case PrintDesignType.SalesOrder:
-                                            section = new HeaderPrintSection(shiftRight: false)
+                                            section = new HeaderPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
@@ -232,7 +233,7 @@ namespace Valvovo.PosSmartDevice.Data
                                                 ResourceText = LocalizationHelper.GetTextValue("HeaderInfo"),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new HeaderPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new HeaderPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -240,7 +241,7 @@ namespace Valvovo.PosSmartDevice.Data
                                             };
                                             break;
                                         case PrintDesignType.DriverOrdersSummary:
-                                            section = new HeaderPrintSection(shiftRight: false)
+                                            section = new HeaderPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
@@ -248,7 +249,7 @@ namespace Valvovo.PosSmartDevice.Data
                                                 ResourceText = LocalizationHelper.GetTextValue("HeaderInfo"),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new HeaderPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new HeaderPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -266,7 +267,7 @@ namespace Valvovo.PosSmartDevice.Data
                                     switch(printDesignType)
                                     {
                                         case PrintDesignType.Sales:
-                                            section = new TicketInfoPrintSection(shiftRight: false)
+                                            section = new TicketInfoPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
@@ -274,7 +275,7 @@ namespace Valvovo.PosSmartDevice.Data
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new TicketInfoPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new TicketInfoPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -291,7 +292,7 @@ namespace Valvovo.PosSmartDevice.Data
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new TicketInfoPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new TicketInfoPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -309,7 +310,7 @@ namespace Valvovo.PosSmartDevice.Data
                                     switch(printDesignType)
                                     {
                                         case PrintDesignType.Sales:
-                                            section = new MaterialInfoPrintSection(shiftRight: false, shiftLeft: false)
+                                            section = new MaterialInfoPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
@@ -317,7 +318,7 @@ namespace Valvovo.PosSmartDevice.Data
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new MaterialInfoPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new MaterialInfoPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -325,7 +326,7 @@ namespace Valvovo.PosSmartDevice.Data
                                             };
                                             break;
                                         case PrintDesignType.SalesOrder:
-                                            section = new MaterialInfoPrintSection(shiftRight: false, shiftLeft: false)
+                                            section = new MaterialInfoPrintSection(isGCCEnabled, isOrder: true)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
@@ -333,7 +334,7 @@ namespace Valvovo.PosSmartDevice.Data
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new MaterialInfoPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new MaterialInfoPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -351,14 +352,14 @@ namespace Valvovo.PosSmartDevice.Data
                                     switch(printDesignType)
                                     {
                                         case PrintDesignType.Sales:
-                                            section = new TicketTotalPrintSection(shiftRight: false)
+                                            section = new TicketTotalPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new TotalPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new TotalPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -367,14 +368,14 @@ namespace Valvovo.PosSmartDevice.Data
                                             };
                                             break;
                                         case PrintDesignType.SalesOrder:
-                                            section = new SalesOrderTotalPrintSection(shiftRight: false)
+                                            section = new SalesOrderTotalPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new TotalPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new TotalPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -383,14 +384,14 @@ namespace Valvovo.PosSmartDevice.Data
                                             };
                                             break;
                                         case PrintDesignType.DriverOrdersSummary:
-                                            section = new DriverOrdersSummaryTotalPrintSection(shiftRight: false)
+                                            section = new DriverOrdersSummaryTotalPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new TotalPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new TotalPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -411,14 +412,14 @@ namespace Valvovo.PosSmartDevice.Data
                                     switch(printDesignType)
                                     {
                                         case PrintDesignType.SalesOrder:
-                                            section = new DeliveryInfoPrintSection(shiftRight: false)
+                                            section = new DeliveryInfoPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new DeliveryInfoPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new DeliveryInfoPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -427,14 +428,14 @@ namespace Valvovo.PosSmartDevice.Data
                                             };
                                             break;
                                         case PrintDesignType.DriverOrdersSummary:
-                                            section = new DriverOrdersSummaryHeaderPrintSection(shiftRight: false)
+                                            section = new DriverOrdersSummaryHeaderPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new DeliveryInfoPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new DeliveryInfoPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -452,7 +453,7 @@ namespace Valvovo.PosSmartDevice.Data
                                     switch(printDesignType)
                                     {
                                         case PrintDesignType.Sales:
-                                            section = new FooterPrintSection(shiftRight: false)
+                                            section = new FooterPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
@@ -460,7 +461,7 @@ namespace Valvovo.PosSmartDevice.Data
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new FooterPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new FooterPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -477,7 +478,7 @@ namespace Valvovo.PosSmartDevice.Data
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new FooterPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new FooterPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -485,7 +486,7 @@ namespace Valvovo.PosSmartDevice.Data
                                             };
                                             break;
                                         case PrintDesignType.SalesOrder:
-                                            section = new TicketFooterPrintSection(shiftRight: false)
+                                            section = new TicketFooterPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
@@ -493,7 +494,7 @@ namespace Valvovo.PosSmartDevice.Data
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new FooterPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new FooterPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -501,7 +502,7 @@ namespace Valvovo.PosSmartDevice.Data
                                             };
                                             break;
                                         case PrintDesignType.DriverOrdersSummary:
-                                            section = new TicketFooterPrintSection(shiftRight: false)
+                                            section = new TicketFooterPrintSection(isGCCEnabled)
                                             {
                                                 Id = reader.GetGuid(0),
                                                 DesignId = layoutGuid,
@@ -509,7 +510,7 @@ namespace Valvovo.PosSmartDevice.Data
                                                 Number = reader.GetInt32(2),
                                                 IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                                 SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                                DefaultSectionLayout = new FooterPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                                DefaultSectionLayout = new FooterPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                                 {
                                                     RowsCount = reader.GetInt32(5),
                                                     ColumnsCount = reader.GetInt32(6)
@@ -526,7 +527,7 @@ namespace Valvovo.PosSmartDevice.Data
                                     // TicketInfoPrintSectionLayout for its rows and columns.
                                     if (printDesignType == PrintDesignType.SalesOrder)
                                     {
-                                        section = new SalesOrderInfoPrintSection(shiftRight: false)
+                                        section = new SalesOrderInfoPrintSection(isGCCEnabled)
                                         {
                                             Id = reader.GetGuid(0),
                                             DesignId = layoutGuid,
@@ -534,7 +535,7 @@ namespace Valvovo.PosSmartDevice.Data
                                             Number = reader.GetInt32(2),
                                             IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                             SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                            DefaultSectionLayout = new TicketInfoPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                            DefaultSectionLayout = new TicketInfoPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                             {
                                                 RowsCount = reader.GetInt32(5),
                                                 ColumnsCount = reader.GetInt32(6)
@@ -549,7 +550,7 @@ namespace Valvovo.PosSmartDevice.Data
                                     // designs. It also reuses TicketInfoPrintSectionLayout.
                                     if (printDesignType == PrintDesignType.DriverOrdersSummary)
                                     {
-                                        section = new DriverOrdersSummaryInfoPrintSection(shiftRight: false)
+                                        section = new DriverOrdersSummaryInfoPrintSection(isGCCEnabled)
                                         {
                                             Id = reader.GetGuid(0),
                                             DesignId = layoutGuid,
@@ -557,7 +558,7 @@ namespace Valvovo.PosSmartDevice.Data
                                             Number = reader.GetInt32(2),
                                             IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                             SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                            DefaultSectionLayout = new TicketInfoPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                            DefaultSectionLayout = new TicketInfoPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                             {
                                                 RowsCount = reader.GetInt32(5),
                                                 ColumnsCount = reader.GetInt32(6)
@@ -570,7 +571,7 @@ namespace Valvovo.PosSmartDevice.Data
 
                                     // CustomerInfo is the only section type built without checking
                                     // the design type, so it loads for every design.
-                                    section = new Model.Sales.Sections.CustomerInfoPrintSection(shiftRight: false)
+                                    section = new Model.Sales.Sections.CustomerInfoPrintSection(isGCCEnabled)
                                     {
                                         Id = reader.GetGuid(0),
                                         DesignId = layoutGuid,
@@ -578,7 +579,7 @@ namespace Valvovo.PosSmartDevice.Data
                                         Number = reader.GetInt32(2),
                                         IsRepeated = Convert.ToBoolean(reader.GetValue(3)),
                                         SectionType = (reader.IsDBNull(4)) ? PrintSectionType.Header : ConverterHelper.ConvertToPrintSectionType(reader.GetInt32(4)),
-                                        DefaultSectionLayout = new Model.Sales.SectionLayouts.CustomerInfoPrintSectionLayout(messagePresenter: null, layoutXml: "", isVisible: false)
+                                        DefaultSectionLayout = new Model.Sales.SectionLayouts.CustomerInfoPrintSectionLayout(null, string.Empty, isGCCEnabled)
                                         {
                                             RowsCount = reader.GetInt32(5),
                                             ColumnsCount = reader.GetInt32(6)

@@ -6,6 +6,11 @@ namespace Valvovo.PosSmartDevice.Enum
     /// </summary>
     public enum PrintSectionItemKey
     {
+        /// <summary>
+        /// An item stored without a key.
+        /// </summary>
+        Normal = 0,
+
         PosLogo = 1,
         PosName = 2,
         ExtraText = 3,

@@ -201,7 +201,7 @@ namespace Valvovo.PosSmartDevice.Helpers
                 stringBuilder.Append(string.Format("<{0}>{1}</{2}>", "IsBold", item.ItemStyle.IsBold, "IsBold"));
                 stringBuilder.Append(string.Format("\t<{0}>{1}</{2}>", "IsItalic", item.ItemStyle.IsItalic, "IsItalic"));
                 stringBuilder.Append(string.Format("\t<{0}>{1}</{2}>", "FontSize", item.ItemStyle.FontSize, "FontSize"));
-                stringBuilder.Append(string.Format("\t<{0}>{1}</{2}>", "TextAlignment", item.ItemStyle.Alignment, "TextAlignment"));
+                stringBuilder.Append(string.Format("\t<{0}>{1}</{2}>", "Alignment", Convert.ToInt32(item.ItemStyle.Alignment), "Alignment"));
                 stringBuilder.Append(string.Format("</{0}>", "Item"));
             }
             if (item.IsCustomLabelStyle)
@@ -210,7 +210,7 @@ namespace Valvovo.PosSmartDevice.Helpers
                 stringBuilder.Append(string.Format("<{0}>{1}</{2}>", "IsBold", item.LabelStyle.IsBold, "IsBold"));
                 stringBuilder.Append(string.Format("\t<{0}>{1}</{2}>", "IsItalic", item.LabelStyle.IsItalic, "IsItalic"));
                 stringBuilder.Append(string.Format("\t<{0}>{1}</{2}>", "FontSize", item.LabelStyle.FontSize, "FontSize"));
-                stringBuilder.Append(string.Format("\t<{0}>{1}</{2}>", "TextAlignment", item.LabelStyle.Alignment, "TextAlignment"));
+                stringBuilder.Append(string.Format("\t<{0}>{1}</{2}>", "Alignment", Convert.ToInt32(item.LabelStyle.Alignment), "Alignment"));
                 stringBuilder.Append(string.Format("</{0}>", "Label"));
             }
             // Each block is written only when its custom flag is set, and a missing block reads

@@ -5,7 +5,6 @@ using System.Windows;
 using Valvovo.PosSmartDevice.Data;
 using Valvovo.PosSmartDevice.Enum;
 using Valvovo.PosSmartDevice.Helpers;
-using Valvovo.PosSmartDevice.Model.Designer;
 using DevExpress.Mvvm;
 using System;
 using Valvovo.PosSmartDevice.Constants;

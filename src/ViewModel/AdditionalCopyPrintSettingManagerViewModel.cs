@@ -12,7 +12,6 @@ using Valvovo.PosSmartDevice.Extensions;
 using Valvovo.PosSmartDevice.Model;
 using Valvovo.PosSmartDevice.Views;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.POCO;
 using DevExpress.Xpf.Core;
 using System.Collections.Generic;
 using Valvovo.PosSmartDevice.Model.AdditionalCopyPS;

@@ -2,7 +2,6 @@ using System;
 using System.Data.Entity;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Valvovo.Core;
 using Valvovo.Net.Interop;
 using Valvovo.PosSmartDevice.Data;
 using Valvovo.PosSmartDevice.Enum;

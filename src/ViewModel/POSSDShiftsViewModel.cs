@@ -3,7 +3,6 @@ using Valvovo.PosSmartDevice.Enum;
 using Valvovo.PosSmartDevice.Helpers;
 using Valvovo.PosSmartDevice.Model;
 using DevExpress.Mvvm;
-using DevExpress.Mvvm.DataAnnotations;
 using DevExpress.Xpf.Grid;
 using System;
 using System.Collections.Generic;
@@ -105,7 +104,7 @@ namespace Valvovo.PosSmartDevice.ViewModel
         private void SetFilterState()
         {
             // Only the first stored value is read; it must parse as an integer or Convert throws.
-            ShowOnlyOpenShifts = Convert.ToInt32(ReadColumnsStateDefaultValue(ShiftGridColumnsStateType.ShiftFilter)[0]) == (int)FilterShiftState.OnlyOpenedShifts;
+            ShowOnlyOpenShifts = Convert.ToInt32(ReadColumnsStateDefaultValue(ShiftGridColumnsStateType.ShiftFilter)[0]) == (int)FilterShiftState.OnlyOpenShift;
             RaisePropertiesChanged(new string[] { "ShowOnlyOpenShifts" });
         }
 
@@ -150,7 +149,7 @@ namespace Valvovo.PosSmartDevice.ViewModel
             var fixedState = _ColumnsHelper.GetFixedState(columns);
             // The filter is stored as an int next to the column states, matching the value
             // SetFilterState reads back.
-            FilterShiftState filterState = ShowOnlyOpenShifts ? FilterShiftState.OnlyOpenedShifts : FilterShiftState.AllShifts;
+            FilterShiftState filterState = ShowOnlyOpenShifts ? FilterShiftState.OnlyOpenShift : FilterShiftState.ShiftFromDate;
             _shiftRepository.SaveAsDefault(orderState, visibilityState, groupingState, fixedState, (int)filterState);
         }
 

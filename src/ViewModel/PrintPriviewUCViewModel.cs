@@ -1,5 +1,4 @@
 using Valvovo.PosSmartDevice.Model;
-using DevExpress.Mvvm;
 using DevExpress.Mvvm.DataAnnotations;
 
 namespace Valvovo.PosSmartDevice.ViewModel

@@ -262,7 +262,7 @@ namespace Valvovo.PosSmartDevice.Views
                         // Item values are replaced on insert, after the first language change of
                         // an update, or on update for items that are not selected; on the first
                         // pass of an update, selected items keep their saved values.
-                        if (operationType == Enum.OperationType.Insert ||
+                        if (operationType == Enum.OperationType.Create ||
                             (operationType == Enum.OperationType.Update &&
                             !this.languageInitialView) || (operationType == Enum.OperationType.Update && !fieldItem.IsSelected))
                         {

@@ -60,9 +60,9 @@ namespace Valvovo.PosSmartDevice.Model.SalesOrders
                 DesignId = Id,
                 Number = 3
             });
-            // isInvoice is set to true here, so the material section is built in its invoice form
+            // isOrder is set to true here, so the material section is built in its order form
             // inside a sales order design.
-            base.Sections.Add(new MaterialInfoPrintSection(isGCCEnabled, isInvoice: true)
+            base.Sections.Add(new MaterialInfoPrintSection(isGCCEnabled, isOrder: true)
             {
                 DesignId = Id,
                 Number = 4

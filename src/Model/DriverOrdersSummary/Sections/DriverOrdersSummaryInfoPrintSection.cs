@@ -1,5 +1,4 @@
 using Valvovo.PosSmartDevice.Enum;
-using Valvovo.PosSmartDevice.Enum.Localization;
 using Valvovo.PosSmartDevice.Helpers;
 using Valvovo.PosSmartDevice.Model.DriverOrdersSummary.SectionLayouts;
 using System;
