@@ -85,11 +85,11 @@ namespace Valvovo.PosSmartDevice.Helpers
         public string GetOrderState(GridColumnCollection columns)
         {
             string ordersState = string.Empty;
-            for (int i = 0; i < columns.Count; i++)
+            foreach (GridColumn col in columns.OrderBy(col => col.VisibleIndex))
             {
-                // Finds the column at each visible index in turn, and every ID gets a trailing
-                // comma. For example, Code at 0 and StationName at 1 give "3,1,".
-                ordersState += GetColumnID(columns.FirstOrDefault(col => col.VisibleIndex == i).FieldName) + ",";
+                // Takes the columns by visible index, and every ID gets a trailing comma. For
+                // example, Code at 0 and StationName at 1 give "3,1,".
+                ordersState += GetColumnID(col.FieldName) + ",";
             }
 
             return ordersState;
@@ -252,16 +252,16 @@ namespace Valvovo.PosSmartDevice.Helpers
                 case STATE_STR_ID: return 4;
                 case OPEN_DATE_ID: return 5;
                 case CLOSE_DATE_ID: return 6;
-                case OPENING_CASH_ID: return 6;
+                case OPENING_CASH_ID: return 7;
                 case SALES_COUNT_ID: return 8;
                 case SALES_TOTAL_ID: return 9;
                 case RETURN_SALES_COUNT_ID: return 10;
                 case RETURN_SALES_TOTAL_ID: return 11;
                 case EXTERNAL_OPERATION_AMOUNT_ID: return 16;
-                case RECEIVE_OPERATION_COUNT_ID: return 13;
-                case RECEIVE_OPERATION_TOTAL_ID: return 14;
-                case PAYMENT_OPERATION_COUNT_ID: return 15;
-                case PAYMENT_OPERATION_TOTAL_ID: return 16;
+                case RECEIVE_OPERATION_COUNT_ID: return 12;
+                case RECEIVE_OPERATION_TOTAL_ID: return 13;
+                case PAYMENT_OPERATION_COUNT_ID: return 14;
+                case PAYMENT_OPERATION_TOTAL_ID: return 15;
                 case CASH_ID: return 17;
                 case DEFICIT_SURPLUS_ID: return 18;
                 case PAY_CENTRAL_BOX_ID: return 19;
