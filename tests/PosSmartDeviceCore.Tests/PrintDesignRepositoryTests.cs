@@ -29,6 +29,22 @@ namespace Valvovo.PosSmartDevice.Tests
             Assert.Equal(highest + 6, new PrintDesignRepository().CreateNewPrintDesignNumber());
         }
 
+        [Fact]
+        public void GccTaxSystemIsEnabledOnlyByItsOptionSetToOne()
+        {
+            var repository = new PrintDesignRepository();
+            Assert.False(repository.IsGCCSystemEnabled());
+            DatabaseFixture.Execute("INSERT INTO Options000 (Name, Value) VALUES ('ValvovoCfg_EnableGCCTaxSystem', '1')");
+            try
+            {
+                Assert.True(repository.IsGCCSystemEnabled());
+            }
+            finally
+            {
+                DatabaseFixture.Execute("DELETE FROM Options000");
+            }
+        }
+
         /// <summary>Saves a header section with a styled text item and a dashed line; returns them.</summary>
         private static (PrintSection, PrintSectionItem, PrintSectionLineItem) SaveHeader(Guid design)
         {
