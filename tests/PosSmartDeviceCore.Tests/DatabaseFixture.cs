@@ -32,7 +32,6 @@ namespace Valvovo.PosSmartDevice.Tests
             server = Process.Start(new ProcessStartInfo(Tool("mariadbd"),
                 $"--no-defaults --datadir={data} --socket={socket} --port={port} --bind-address=127.0.0.1 --user=root --skip-grant-tables --skip-log-bin")
             { RedirectStandardError = true, RedirectStandardOutput = true });
-            server.ErrorDataReceived += (s, e) => { };
             server.BeginErrorReadLine();
             server.BeginOutputReadLine();
 
@@ -49,20 +48,12 @@ namespace Valvovo.PosSmartDevice.Tests
         }
 
         /// <summary>Runs one statement on the test database with @p0, @p1, ... as its values.</summary>
-        public static int Execute(string sql, params object[] values)
-        {
-            using (var connection = new SqlConnection(Valvovo.Net.App.FileInfo.ConnectionString))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                connection.Open();
-                return command.ExecuteNonQuery();
-            }
-        }
+        public static int Execute(string sql, params object[] values) => Run(sql, values, command => command.ExecuteNonQuery());
 
         /// <summary>The first column of the first row of a query.</summary>
-        public static object Scalar(string sql, params object[] values)
+        public static object Scalar(string sql, params object[] values) => Run(sql, values, command => command.ExecuteScalar());
+
+        private static T Run<T>(string sql, object[] values, Func<SqlCommand, T> run)
         {
             using (var connection = new SqlConnection(Valvovo.Net.App.FileInfo.ConnectionString))
             using (var command = new SqlCommand(sql, connection))
@@ -70,7 +61,7 @@ namespace Valvovo.PosSmartDevice.Tests
                 for (int i = 0; i < values.Length; i++)
                     command.Parameters.AddWithValue("@p" + i, values[i]);
                 connection.Open();
-                return command.ExecuteScalar();
+                return run(command);
             }
         }
 
