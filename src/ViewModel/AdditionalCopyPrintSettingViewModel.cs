@@ -172,13 +172,13 @@ namespace Valvovo.PosSmartDevice.ViewModel
 
         private List<AdditionalCopyPrintSettingMatGroup> GetExistedGroup()
         {
-            // This returns null, not an empty list, when there is no model or no groups. Callers
-            // check for both.
+            // This returns null, not an empty list, when there is no model, design or group.
+            // Callers check for both.
             List<AdditionalCopyPrintSettingMatGroup> existed = null;
             var groups = new System.Text.StringBuilder();
             var grpFormat = "'{0}',";
 
-            if (AdditionalCopyPSModel != null)
+            if (AdditionalCopyPSModel != null && AdditionalCopyPSModel.PrintDesignGUID.HasValue)
             {
                 if (PrintSettingMatGroups != null && PrintSettingMatGroups.Count > 0)
                 {
@@ -191,8 +191,8 @@ namespace Valvovo.PosSmartDevice.ViewModel
 
                     AdditionalCopyPrintSettingMatGroupRepository repository = new AdditionalCopyPrintSettingMatGroupRepository();
                     // This excludes the setting's own GUID and is scoped to station, print design
-                    // and operation type. PrintDesignGUID.Value throws if the design is unset;
-                    // IsValid only reaches this after a name check, not after the design check.
+                    // and operation type. Without a design nothing is looked up; IsValid already
+                    // fails on the design check.
                     existed = repository.GetAll(StationGuid, AdditionalCopyPSModel.GUID, AdditionalCopyPSModel.PrintDesignGUID.Value, (int)AdditionalCopyPSModel.OperationType, groups.ToString().TrimEnd(','));
                 }
             }
@@ -346,9 +346,12 @@ namespace Valvovo.PosSmartDevice.ViewModel
                 }
 
                 // PrintDesginModel is null when no design matches, for example when none has the
-                // type for this operation. That makes this line throw.
-                AdditionalCopyPSModel.PrintLanguageType = AdditionalCopyPSModel.PrintDesginModel.PrintLanguage;
-                AdditionalCopyPSModel.PrintLanguageTypeText = AdditionalCopyPSModel.PrintDesginModel.PrintLanguageText;
+                // type for this operation; the language is then left as it is.
+                if (AdditionalCopyPSModel.PrintDesginModel != null)
+                {
+                    AdditionalCopyPSModel.PrintLanguageType = AdditionalCopyPSModel.PrintDesginModel.PrintLanguage;
+                    AdditionalCopyPSModel.PrintLanguageTypeText = AdditionalCopyPSModel.PrintDesginModel.PrintLanguageText;
+                }
             }
         }
 

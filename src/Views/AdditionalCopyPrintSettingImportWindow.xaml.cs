@@ -10,6 +10,7 @@ using Valvovo.PosSmartDevice.Model;
 using Valvovo.PosSmartDevice.Model.AdditionalCopyPS;
 using Valvovo.PosSmartDevice.View;
 using ValvovoMsg=Valvovo.Net.Interop.ValvovoMessageBox;
+using Valvovo.Net.Localization;
 using Valvovo.PosSmartDevice.ViewModel;
 using Valvovo.PosSmartDevice.Helpers;
 
@@ -35,6 +36,8 @@ namespace Valvovo.PosSmartDevice.Views
             // Controls must exist before the view model is created, because the view model is
             // given this window.
             InitializeComponent();            
+            this.Title = Localizer.GetString("AdditionalCopyPSImportTitle");
+            btnImport.Content = Localizer.GetString("ImportAdditionalCopyPS");
             // Sets the native owner so this window stays above the calling window even though the
             // caller passes only a handle.
             this.handle             = new WindowInteropHelper(this) { Owner = owner };

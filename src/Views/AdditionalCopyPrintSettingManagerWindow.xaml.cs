@@ -8,6 +8,8 @@ using Valvovo.PosSmartDevice.Enum;
 using Valvovo.PosSmartDevice.Model;
 using Valvovo.PosSmartDevice.View;
 using ValvovoMsg=Valvovo.Net.Interop.ValvovoMessageBox;
+using Valvovo.Net.Localization;
+using DevExpress.Xpf.Grid;
 using Valvovo.PosSmartDevice.ViewModel;
 using Valvovo.PosSmartDevice.Helpers;
 
@@ -25,6 +27,19 @@ namespace Valvovo.PosSmartDevice.Views
         public AdditionalCopyPrintSettingManagerWindow(Guid stationGuid)
         {
             InitializeComponent();            
+            // The stand-in grid builds its text columns as they are added, so the localized
+            // headers are set here rather than in XAML.
+            this.Title = Localizer.GetString("AdditionalCopyPSManagerTitle");
+            dgAdditionalCopyPS.Columns.Add(new GridColumn { FieldName = "Number", Header = Localizer.GetString("AdditionalCopyPSNumber") });
+            dgAdditionalCopyPS.Columns.Add(new GridColumn { FieldName = "Name", Header = Localizer.GetString("AdditionalCopyPSName") });
+            dgAdditionalCopyPS.Columns.Add(new GridColumn { FieldName = "LatinName", Header = Localizer.GetString("AdditionalCopyPSLatinName") });
+            dgAdditionalCopyPS.Columns.Add(new GridColumn { FieldName = "OperationTypeDesc", Header = Localizer.GetString("AdditionalCopyPSOperationTypeDesc") });
+            dgAdditionalCopyPS.Columns.Add(new GridColumn { FieldName = "PrintDesginModel.Name", Header = Localizer.GetString("AdditionalCopyPSPrintPatternName") });
+            dgAdditionalCopyPS.Columns.Add(new GridColumn { FieldName = "PrintLanguageTypeText", Header = Localizer.GetString("PrintDesignLanguageType") });
+            btnAdd.Content = Localizer.GetString("New");
+            btnUpdate.Content = Localizer.GetString("Modify");
+            btnDelete.Content = Localizer.GetString("Delete");
+            btnImport.Content = Localizer.GetString("ImportAdditionalCopyPS");
             // The view model receives this window and the station, so all settings it manages are
             // scoped to that one station.
             this.DataContext = new AdditionalCopyPrintSettingManagerViewModel(this, stationGuid);                        

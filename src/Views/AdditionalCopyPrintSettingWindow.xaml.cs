@@ -13,6 +13,7 @@ using Valvovo.PosSmartDevice.Model;
 using Valvovo.PosSmartDevice.Model.AdditionalCopyPS;
 using Valvovo.PosSmartDevice.View;
 using ValvovoMsg=Valvovo.Net.Interop.ValvovoMessageBox;
+using Valvovo.Net.Localization;
 using DevExpress.Xpf.Editors;
 using DevExpress.Xpf.Grid;
 using Valvovo.PosSmartDevice.ViewModel;
@@ -44,6 +45,16 @@ namespace Valvovo.PosSmartDevice.Views
             ObservableCollection<AdditionalCopyPrintSetting> AdditionalCopyPrintSettings, Guid stationGuid)
         {
             InitializeComponent();
+            this.Title = Localizer.GetString("AdditionalCopyPSUITitle");
+            lblName.Text = Localizer.GetString("AdditionalCopyPSName");
+            lblLatinName.Text = Localizer.GetString("AdditionalCopyPSLatinName");
+            lblOperationType.Text = Localizer.GetString("AdditionalCopyPSOperationTypeDesc");
+            lblPrintDesign.Text = Localizer.GetString("AdditionalCopyPSPrintPatternName");
+            lblGroup.Text = Localizer.GetString("AdditionaCopyPSMatGroup");
+            btnSave.Content = Localizer.GetString("Save");
+            // The stand-in grid shows text columns only, so a row's group is chosen in the combo
+            // box under the grid, which edits the selected row.
+            dgAdditionalCopyPSGroups.Columns.Add(new GridColumn { FieldName = "Group.Name", Header = Localizer.GetString("AdditionaCopyPSMatGroup") });
             this.Model = psModel;
             this.StationGuid = stationGuid;
             BindMatOperationTypeControl();

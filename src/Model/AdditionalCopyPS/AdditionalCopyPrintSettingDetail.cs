@@ -59,6 +59,7 @@ namespace Valvovo.PosSmartDevice.Model.AdditionalCopyPS
             this.AdditionalCopyPrintSettingGUID = model.AdditionalCopyPrintSettingGUID;
             this.GroupGUID = model.GroupGUID;
             this.Number = model.Number;
+            this.Group = model.Group;
         }
 
         #region SQL operation
