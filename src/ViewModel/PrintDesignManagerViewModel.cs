@@ -135,6 +135,8 @@ namespace Valvovo.PosSmartDevice.ViewModel
                 newItem.Id = oldItem.Id;
                 newItem.Value = oldItem.Value;
                 newItem.ItemLayout = oldItem.ItemLayout;
+                newItem.ChangeItemStyle(oldItem.ItemStyle);
+                newItem.ChangeLableStyle(oldItem.LabelStyle);
                  
                 // Line items also carry a pattern and a double flag; both sides must be line items
                 // for these to be copied.

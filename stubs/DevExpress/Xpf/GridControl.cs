@@ -90,6 +90,7 @@ namespace DevExpress.Xpf.Grid
         {
             AutoGenerateColumns = false,
             CanUserAddRows = false,
+            IsReadOnly = true,
             CanUserDeleteRows = false,
             SelectionMode = DataGridSelectionMode.Single,
             SelectionUnit = DataGridSelectionUnit.FullRow
@@ -107,7 +108,6 @@ namespace DevExpress.Xpf.Grid
             TotalSummary = new GridSummaryItemCollection();
 
             inner.SelectionChanged += OnInnerSelectionChanged;
-            inner.BeginningEdit += OnInnerBeginningEdit;
             inner.ColumnReordered += OnInnerColumnReordered;
             inner.PreviewMouseRightButtonUp += OnInnerRightButtonUp;
             ((INotifyCollectionChanged)inner.Items).CollectionChanged += (sender, e) => RefreshSummary();
@@ -157,7 +157,7 @@ namespace DevExpress.Xpf.Grid
         }
 
         /// <summary>
-        /// Asked for each cell's text while a handler is attached; the columns are then read-only.
+        /// Asked for each cell's text while a handler is attached.
         /// </summary>
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText
         {
@@ -188,8 +188,7 @@ namespace DevExpress.Xpf.Grid
                 {
                     Header = column.Header ?? column.FieldName,
                     Binding = CreateBinding(column),
-                    SortMemberPath = column.FieldName,
-                    IsReadOnly = customColumnDisplayText != null
+                    SortMemberPath = column.FieldName
                 };
                 shownColumns[shown] = column;
                 inner.Columns.Add(shown);
@@ -253,15 +252,6 @@ namespace DevExpress.Xpf.Grid
             syncingSelection = true;
             SetCurrentValue(SelectedItemProperty, inner.SelectedItem);
             syncingSelection = false;
-        }
-
-        private void OnInnerBeginningEdit(object sender, DataGridBeginningEditEventArgs e)
-        {
-            PropertyDescriptor property = string.IsNullOrEmpty(e.Column.SortMemberPath)
-                ? null
-                : TypeDescriptor.GetProperties(e.Row.Item)[e.Column.SortMemberPath];
-            if (property == null || property.IsReadOnly)
-                e.Cancel = true;
         }
 
         /// <summary>
