@@ -199,7 +199,6 @@ namespace DevExpress.Xpf.Grid
         /// <summary>Adds a new item to the rows' collection and selects it.</summary>
         internal void AddNewRow()
         {
-            inner.CommitEdit(DataGridEditingUnit.Row, true);
             var items = (IEditableCollectionView)inner.Items;
             if (!items.CanAddNew)
                 return;
