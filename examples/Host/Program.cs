@@ -22,12 +22,25 @@ namespace Host
             {
                 case "designs": window = new PrintDesignManagerWindow(); break;
                 case "copies" when args.Length > 1: window = new AdditionalCopyPrintSettingManagerWindow(Guid.Parse(args[1])); break;
-                case "shifts": window = new POSSDShiftsView(); break;
+                case "shifts":
+                    var shifts = new POSSDShiftsView();
+                    // Where a real host opens its shift, employee, station or digest window.
+                    shifts.ShiftBrowse += (s, e) => Report("ShiftBrowse", e);
+                    shifts.EmployeeBrowse += (s, e) => Report("EmployeeBrowse", e);
+                    shifts.StationBrowse += (s, e) => Report("StationBrowse", e);
+                    shifts.ShiftDigestBrowse += (s, e) => Report("ShiftDigestBrowse", e);
+                    window = shifts;
+                    break;
                 default:
                     Console.Error.WriteLine("usage: Host designs | copies <stationGuid> | shifts");
                     return 2;
             }
             return new Application().Run(window);
+        }
+
+        private static void Report(string name, ShiftParameter e)
+        {
+            Console.WriteLine($"{name}: GUID1={e.GUID1} GUID2={e.GUID2} TabIndex={e.TabIndex}");
         }
     }
 }
