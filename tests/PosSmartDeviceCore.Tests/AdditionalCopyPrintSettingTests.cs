@@ -27,16 +27,21 @@ namespace Valvovo.PosSmartDevice.Tests
         {
             Guid station = Guid.NewGuid(), g1 = Guid.NewGuid(), g2 = Guid.NewGuid(), g3 = Guid.NewGuid();
             var setting = NewSetting(station, Guid.NewGuid(), g1, g2);
+            setting.Name = @"Tea\Coffee " + setting.GUID;
+            setting.LatinName = @"Tea\";
             var repository = new AdditionalCopyPrintSettingRepository();
 
             Assert.True(repository.Add(setting));
+            Assert.Equal(setting.Name, DatabaseFixture.Scalar("SELECT Name FROM POSSDAdditionalCopyPrintSettingHeader000 WHERE GUID = @p0", setting.GUID));
             Assert.Equal((int)MaterialOperationType.ReturnedSales, Convert.ToInt32(DatabaseFixture.Scalar("SELECT OperationType FROM POSSDAdditionalCopyPrintSettingHeader000 WHERE GUID = @p0", setting.GUID)));
             Assert.Equal(2, Count("POSSDAdditionalCopyPrintSettingDetail000", "AdditionalCopyPSGUID", setting.GUID));
             Assert.Equal(1, Count("POSSDRelatedAdditionalCopyPrintSetting000", "StationGUID", station));
 
             setting.PrintSettingMatGroups.Clear();
             setting.PrintSettingMatGroups.Add(new AdditionalCopyPrintSettingDetail { AdditionalCopyPrintSettingGUID = setting.GUID, GroupGUID = g3 });
+            setting.LatinName = @"Tea\Coffee\";
             Assert.True(repository.Update(setting));
+            Assert.Equal(setting.LatinName, DatabaseFixture.Scalar("SELECT LatinName FROM POSSDAdditionalCopyPrintSettingHeader000 WHERE GUID = @p0", setting.GUID));
             Assert.Equal(g3.ToString(), DatabaseFixture.Scalar("SELECT GROUP_CONCAT(GroupGUID) FROM POSSDAdditionalCopyPrintSettingDetail000 WHERE AdditionalCopyPSGUID = @p0", setting.GUID));
             Assert.Equal(1, Count("POSSDRelatedAdditionalCopyPrintSetting000", "StationGUID", station));
         }
