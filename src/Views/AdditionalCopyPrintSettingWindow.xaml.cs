@@ -122,5 +122,16 @@ namespace Valvovo.PosSmartDevice.Views
             cmbPD.ItemsSource = query;
             cmbPD.SelectedIndex = 0;
         }
+
+        private void cmbGroup_EditValueChanged(object sender, EditValueChangedEventArgs e)
+        {
+            // The grid's group column shows Group.Name, so the selected row takes the chosen group.
+            var detail = dgAdditionalCopyPSGroups.SelectedItem as AdditionalCopyPrintSettingDetail;
+            var group = cmbGroup.SelectedItem as AdditionalCopyPrintSettingMatGroup;
+            if (detail == null || group == null || detail.Group?.GUID == group.GUID)
+                return;
+            detail.Group = group;
+            dgAdditionalCopyPSGroups.RefreshData();
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace DevExpress.Xpf.Editors
 
     /// <summary>
     /// A ComboBox whose EditValue follows SelectedValue both ways (the selected item itself when no
-    /// SelectedValuePath is set).
+    /// ValueMember is set).
     /// </summary>
     public class ComboBoxEdit : ComboBox
     {
@@ -43,6 +43,13 @@ namespace DevExpress.Xpf.Editors
         {
             get { return DisplayMemberPath; }
             set { DisplayMemberPath = value; }
+        }
+
+        /// <summary>The item property that EditValue holds.</summary>
+        public string ValueMember
+        {
+            get { return SelectedValuePath; }
+            set { SelectedValuePath = value; }
         }
 
         /// <summary>Raised after every change of the selection.</summary>
@@ -76,7 +83,25 @@ namespace DevExpress.Xpf.Editors
         }
     }
 
+    /// <summary>A DatePicker whose DateTime follows SelectedDate both ways.</summary>
     public class DateEdit : DatePicker
     {
+        public static readonly DependencyProperty DateTimeProperty = DependencyProperty.Register(
+            nameof(DateTime), typeof(DateTime), typeof(DateEdit),
+            new FrameworkPropertyMetadata(default(DateTime), FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
+                (d, e) => d.SetCurrentValue(SelectedDateProperty, (DateTime?)(DateTime)e.NewValue)));
+
+        public DateTime DateTime
+        {
+            get { return (DateTime)GetValue(DateTimeProperty); }
+            set { SetValue(DateTimeProperty, value); }
+        }
+
+        protected override void OnSelectedDateChanged(SelectionChangedEventArgs e)
+        {
+            base.OnSelectedDateChanged(e);
+            if (SelectedDate.HasValue)
+                SetCurrentValue(DateTimeProperty, SelectedDate.Value);
+        }
     }
 }

@@ -196,6 +196,9 @@ namespace DevExpress.Xpf.Grid
             inner.FrozenColumnCount = visible.Count(c => c.Fixed == FixedStyle.Left);
         }
 
+        /// <summary>Shows the rows' current values again.</summary>
+        public void RefreshData() => inner.Items.Refresh();
+
         /// <summary>Adds a new item to the rows' collection and selects it.</summary>
         internal void AddNewRow()
         {
