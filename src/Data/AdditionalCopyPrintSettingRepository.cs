@@ -260,14 +260,13 @@ namespace Valvovo.PosSmartDevice.Data
 
                                 if (ret)
                                 {
-                                    if (model.PrintSettingMatGroups != null && model.PrintSettingMatGroups.Count > 0)
+                                    if (model.PrintSettingMatGroups != null)
                                     {
                                         sb.Clear();
-                                        // The delete-by-parent statement comes from the first
-                                        // group but clears every group of the header before
-                                        // re-inserting. If the list is empty, existing groups are
-                                        // left as they are.
-                                        sb.Append(model.PrintSettingMatGroups[0].ToSQLDeleteByParent());
+                                        // The delete-by-parent statement clears every group of the
+                                        // header before re-inserting, so an empty list removes
+                                        // them all.
+                                        sb.Append(new AdditionalCopyPrintSettingDetail { AdditionalCopyPrintSettingGUID = model.GUID }.ToSQLDeleteByParent());
 
                                         foreach (var detailData in model.PrintSettingMatGroups)
                                         {

@@ -45,15 +45,15 @@ namespace Valvovo.PosSmartDevice.Data
                 .ToTable("POSSDPrintDesign000")
                 .Property(l => l.Id).HasColumnName("GUID");
              
-            // The key here is DesignId rather than Id, so each row is identified by its design.
+            // Each section row is identified by its own Id; DesignId links it to its design.
             modelBuilder.Entity<PrintSection>()
                 .ToTable("POSSDPrintDesignSection000")
-                .HasKey(s => s.DesignId)
+                .HasKey(s => s.Id)
                 .Property(s => s.Id).HasColumnName("GUID");
 
             modelBuilder.Entity<PrintSectionItem>()
                 .ToTable("POSSDPrintDesignSectionItem000")
-                .HasKey(i => i.Section.Id)
+                .HasKey(i => i.Id)
                 .Property(i => i.Id)
                 .HasColumnName("GUID");
 

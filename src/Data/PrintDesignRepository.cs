@@ -320,7 +320,7 @@ namespace Valvovo.PosSmartDevice.Data
 
         /// <summary>
         /// A layout counts as used when any station layout link, return-coupon setting or
-        /// additional-copy header refers to it.
+        /// additional-copy header refers to it, or when the check fails.
         /// </summary>
         public bool IsPrintDesignUsed(Guid guid)
         {
@@ -351,7 +351,7 @@ namespace Valvovo.PosSmartDevice.Data
                     }
                 }
             }
-            catch { }
+            catch { res = true; }
 
             return res;
         }

@@ -95,13 +95,13 @@ namespace Valvovo.PosSmartDevice.Helpers
             return ordersState;
         }
         /// <summary>
-        /// Lists grouped column IDs in collection order. On restore, a column's position in this
-        /// list becomes its group level.
+        /// Lists grouped column IDs by group level. On restore, a column's position in this list
+        /// becomes its group level.
         /// </summary>
         public string GetGroupingState(GridColumnCollection columns)
         {
             string groupState = string.Empty;
-            foreach (GridColumn col in columns)
+            foreach (GridColumn col in columns.OrderBy(col => col.GroupIndex))
             {
                 groupState += col.IsGrouped ? GetColumnID(col.FieldName) + "," : string.Empty;
             }

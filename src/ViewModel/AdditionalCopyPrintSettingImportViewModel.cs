@@ -97,8 +97,8 @@ namespace Valvovo.PosSmartDevice.ViewModel
 
         }
         /// <summary>
-        /// Appends rows reloaded for this station to the shared collection without clearing it
-        /// first, so existing rows stay and reloaded ones are added beside them.
+        /// Refills the shared collection with the rows reloaded for this station, which include the
+        /// rows it already held; when the reload gives nothing, the collection is left as it is.
         /// </summary>
         public void SetAdditionalCopyPrintSettings()
         {
@@ -109,6 +109,7 @@ namespace Valvovo.PosSmartDevice.ViewModel
             var list = this.GetAdditionalCopyPSData();
             if (list != null && list.Count > 0)
             {
+                this.AdditionalCopyPrintSettings.Clear();
                 foreach (var item in list)
                 {
                     this.AdditionalCopyPrintSettings.Add(item);

@@ -405,7 +405,9 @@ namespace Valvovo.PosSmartDevice.ViewModel
                 {
                     case EntityState.Added:
                         // The link to the current station is only created for new settings. An
-                        // edited setting keeps its existing station links.
+                        // edited setting keeps its existing station links. A new setting has no
+                        // other link, so a link left by a failed save is dropped first.
+                        AdditionalCopyPSModel.StationAdditionalCopyPrintSettings.Clear();
                         StationAdditionalCopyPrintSetting stationAdditionalCopyPrintSetting = new StationAdditionalCopyPrintSetting();
                         stationAdditionalCopyPrintSetting.StationGUID = this.StationGuid;
                         stationAdditionalCopyPrintSetting.AdditionalCopyPrintSettingGUID = this.AdditionalCopyPSModel.GUID;
@@ -427,8 +429,9 @@ namespace Valvovo.PosSmartDevice.ViewModel
                         SetAdditionalCopyPrintSettings();
 
                         saveSucceded = PSRepository.Update(AdditionalCopyPSModel);
-                        // The reload and list swap happen even when Update returns false. The
-                        // window stays open in that case because saveSucceded is false.
+                        // The reload and list swap happen only when Update succeeds. Otherwise the
+                        // window stays open with the user's edits.
+                        if (!saveSucceded) break;
                         this.AdditionalCopyPSModel = PSRepository.Find(AdditionalCopyPSModel.GUID);
                         pSetting = AdditionalCopyPrintSettings.FirstOrDefault(i => i.GUID == this.AdditionalCopyPSModel.GUID);
                         if (pSetting!=null)

@@ -113,7 +113,8 @@ namespace Valvovo.PosSmartDevice.ViewModel
             var shiftList = new List<Shift>();
             if (ShowOnlyOpenShifts)
             {
-                // A fixed early date stands in for no lower bound when only open shifts are shown.
+                // The fixed date 1980-01-01 asks the procedure for the open shifts only, whatever
+                // their open date.
                 shiftList = _shiftRepository.GetShifts(new DateTime(1980, 1, 1));
             }
             else {               

@@ -122,9 +122,9 @@ namespace Valvovo.PosSmartDevice.ViewModel
 
         private bool IsDuplicatedLatinName()
         {
-            // Latin names are compared without case; a null LatinName on any design in the list
-            // throws here.
-            var duplicateRecords = Patterns.Where(x => x.LatinName.ToLower() == PrintDesignModel.LatinName.ToLower() && x.Type == PrintDesignModel.Type && x.Id != PrintDesignModel.Id).ToList();
+            // Latin names are compared without case; a design in the list with no Latin name
+            // matches none.
+            var duplicateRecords = Patterns.Where(x => x.LatinName?.ToLower() == PrintDesignModel.LatinName.ToLower() && x.Type == PrintDesignModel.Type && x.Id != PrintDesignModel.Id).ToList();
             if (duplicateRecords.Count <= 0) return false;
 
             return true;

@@ -102,7 +102,8 @@ namespace Valvovo.PosSmartDevice.Views
         private void cmbMatOperationType_EditValueChanged(object sender, EditValueChangedEventArgs e)
         {
             // Assumes the items are KeyValuePair entries from the helper list; any other item type
-            // throws on this cast.
+            // throws on this cast. With no operation type chosen, the design choices stay as they are.
+            if ((sender as ComboBoxEdit).SelectedItem == null) return;
             KeyValuePair<MaterialOperationType, String> keyValueItem = (KeyValuePair<MaterialOperationType, String>)((sender as ComboBoxEdit).SelectedItem);
             PrintDesignType pdType = PrintDesignType.None;
             // For a new setting, operation type 0 offers Sales designs; otherwise the design type

@@ -234,7 +234,7 @@ namespace Valvovo.PosSmartDevice.Views
             var currentLanguage = GetCurrentLanguage();
             var assembly = Assembly.GetExecutingAssembly();
             var resourceInfo = assembly.GetManifestResourceInfo(eLang);
-            var reader = new ResourceReader(assembly.GetManifestResourceStream(eLang));
+            using var reader = new ResourceReader(assembly.GetManifestResourceStream(eLang));
             var resourcePairs = new Dictionary<string, string>();
             var eri = reader.GetEnumerator();
             while (eri.MoveNext())

@@ -1,6 +1,8 @@
 using System;
+using System.Data;
 using System.Linq;
 using Valvovo.PosSmartDevice.Data;
+using Valvovo.PosSmartDevice.Data.Repositories;
 using Valvovo.PosSmartDevice.Enum;
 using Valvovo.PosSmartDevice.Model.AdditionalCopyPS;
 using Xunit;
@@ -44,6 +46,15 @@ namespace Valvovo.PosSmartDevice.Tests
             Assert.Equal(setting.LatinName, DatabaseFixture.Scalar("SELECT LatinName FROM POSSDAdditionalCopyPrintSettingHeader000 WHERE GUID = @p0", setting.GUID));
             Assert.Equal(g3.ToString(), DatabaseFixture.Scalar("SELECT GROUP_CONCAT(GroupGUID) FROM POSSDAdditionalCopyPrintSettingDetail000 WHERE AdditionalCopyPSGUID = @p0", setting.GUID));
             Assert.Equal(1, Count("POSSDRelatedAdditionalCopyPrintSetting000", "StationGUID", station));
+
+            var detail = setting.PrintSettingMatGroups[0];
+            detail.GroupGUID = g1;
+            Assert.Equal(1, DatabaseFixture.Execute(detail.ToSQLUpdate()));
+            Assert.Equal(1, Count("POSSDAdditionalCopyPrintSettingDetail000", "GroupGUID", g1));
+
+            setting.PrintSettingMatGroups.Clear();
+            Assert.True(repository.Update(setting));
+            Assert.Equal(0, Count("POSSDAdditionalCopyPrintSettingDetail000", "AdditionalCopyPSGUID", setting.GUID));
         }
 
         [Fact]
@@ -99,6 +110,9 @@ namespace Valvovo.PosSmartDevice.Tests
 
             var existed = groups.GetAll(station, Guid.NewGuid(), design, (int)MaterialOperationType.ReturnedSales, list);
             Assert.Equal("Drinks", Assert.Single(existed).Name);
+            var group = new AdditionalCopyPrintSettingMatGroup { GUID = used };
+            group.Load(new SQLHelper(Valvovo.Net.App.FileInfo.ConnectionString).ExecuteDataSet(group.ToSQLGet(), CommandType.Text, null).Tables[0].Rows[0]);
+            Assert.Equal(("G1", "Drinks"), (group.Code, group.Name));
             Assert.Null(groups.GetAll(station, other.GUID, design, (int)MaterialOperationType.ReturnedSales, list));
             Assert.Null(groups.GetAll(station, Guid.NewGuid(), design, (int)MaterialOperationType.Sales, list));
             Assert.Null(groups.GetAll(station, Guid.NewGuid(), Guid.NewGuid(), (int)MaterialOperationType.ReturnedSales, list));

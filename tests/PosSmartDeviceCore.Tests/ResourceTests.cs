@@ -19,7 +19,7 @@ namespace Valvovo.PosSmartDevice.Tests
         }
 
         [Fact]
-        public void EveryResourceIdOfEverySectionIsInBothLanguages()
+        public void EveryResourceIdOfEverySectionIsInBothLanguagesAndEveryItemWithinItsColumns()
         {
             var languages = new[] { Constants.Constants.ResourceArabicFullName, Constants.Constants.ResourceEnglishFullName }.Select(Read).ToList();
             Type[] types;
@@ -38,6 +38,9 @@ namespace Valvovo.PosSmartDevice.Tests
                         .Append(section.ResourceId).Where(id => !string.IsNullOrEmpty(id));
                     foreach (var id in ids)
                         Assert.All(languages, strings => Assert.True(strings.ContainsKey(id), $"{type.Name}: {id}"));
+                    int columns = section.DefaultSectionLayout?.ColumnsCount ?? 0;
+                    foreach (var item in section.Items.Where(i => columns > 0))
+                        Assert.True(item.ItemLayout.Column + Math.Max(item.ItemLayout.ColumnSpan, 1) <= columns, $"{type.Name}: {item.Key}");
                 }
 
             Assert.All(languages, strings => Assert.Equal(5, LinePatternsHelper.GetLinePatterns(strings).Count));

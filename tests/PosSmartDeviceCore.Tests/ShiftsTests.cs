@@ -66,7 +66,7 @@ namespace Valvovo.PosSmartDevice.Tests
             {
                 OrderState = new[] { "3", "1", "2" }.Concat(Enumerable.Range(4, 17).Select(i => i.ToString())).ToList(),
                 VisibleState = new[] { "1", "2", "3" }.ToList(),
-                GroupingState = new[] { "2" }.ToList(),
+                GroupingState = new[] { "2", "1" }.ToList(),
                 FixedState = new[] { "3" }.ToList()
             };
             var columns = Build(helper);
@@ -79,7 +79,7 @@ namespace Valvovo.PosSmartDevice.Tests
 
             Assert.StartsWith("3,1,2,4,", helper.GetOrderState(columns));
             Assert.Equal("1,2,3,", helper.GetVisibilityState(columns));
-            Assert.Equal("2,", helper.GetGroupingState(columns));
+            Assert.Equal("2,1,", helper.GetGroupingState(columns));
             Assert.Equal("3,", helper.GetFixedState(columns));
         }
 

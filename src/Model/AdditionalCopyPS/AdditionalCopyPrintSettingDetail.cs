@@ -81,7 +81,7 @@ namespace Valvovo.PosSmartDevice.Model.AdditionalCopyPS
                 case Valvovo.PosSmartDevice.Enum.OperationType.Update:
                     strSQL = "UPDATE {0}  SET {1} = '{2}', {3} = '{4}', {5} = {6} WHERE {7} = '{8}';";
                     strBuilder.AppendFormat(strSQL, DBTABLE_NAME, DBFLD_ACPDGUID, AdditionalCopyPrintSettingGUID.ToString().Replace("'", "''"),
-                        DBFLD_NUMBER, Number, DBFLD_GROUPGUID, GroupGUID.ToString().Replace("'", "''"),
+                        DBFLD_GROUPGUID, GroupGUID.ToString().Replace("'", "''"), DBFLD_NUMBER, Number,
                         DBFLD_GUID, GUID.ToString().Replace("'", "''"));
                     break;
                 case Valvovo.PosSmartDevice.Enum.OperationType.Delete:

@@ -74,7 +74,7 @@ namespace Valvovo.PosSmartDevice.Model.AdditionalCopyPS
             {
                 case Valvovo.PosSmartDevice.Enum.OperationType.Read:
                     strSQL = "SELECT * FROM {0} WHERE {1} = '{2}';";
-                    strBuilder.AppendFormat(strSQL, DBTABLE_NAME, DBFLD_GUID, GUID.ToString().Replace("'", "''"));
+                    strBuilder.AppendFormat(strSQL, DBTABLE_GR_NAME, DBFLD_GUID, GUID.ToString().Replace("'", "''"));
                     break;
                 case Valvovo.PosSmartDevice.Enum.OperationType.ReadAll:
                     strSQL = "SELECT {0}.* FROM {1} INNER JOIN {2} ON ({3}.GroupGUID = {4}.GUID)";

@@ -19,8 +19,7 @@ namespace Valvovo.PosSmartDevice.Model.SalesOrders.SectionLayouts
                 // Nine rows, 0 to 8, one per row used by SetPositionOfItem; a new row means
                 // raising this count.
                 RowsCount = 9;
-                // Two columns, yet POS_Num and POS_Name each span 2 and POS_Name starts at column
-                // 2, so row 0 reaches past column 1.
+                // Two columns: POS_Num and POS_Name share row 0, one per column.
                 ColumnsCount = 2;
                 // Positions are set only when the list is not null; a null list leaves RowsCount
                 // and ColumnsCount at their base values.
@@ -43,12 +42,12 @@ namespace Valvovo.PosSmartDevice.Model.SalesOrders.SectionLayouts
                     case PrintSectionItemKey.POS_Num:
                         item.ItemLayout.Row = 0;
                         item.ItemLayout.Column = 0;
-                        item.ItemLayout.ColumnSpan = 2;
+                        item.ItemLayout.ColumnSpan = 1;
                         break;
                     case PrintSectionItemKey.POS_Name:
                         item.ItemLayout.Row = 0;
-                        item.ItemLayout.Column = 2;
-                        item.ItemLayout.ColumnSpan = 2;
+                        item.ItemLayout.Column = 1;
+                        item.ItemLayout.ColumnSpan = 1;
                         break;
                     // Paired items share a row, one per column: order type with order number, date
                     // with time, shift with user.

@@ -10,8 +10,7 @@ namespace Valvovo.PosSmartDevice.Model.Transaction.SectionLayouts
             if (items != null)
             {
                 RowsCount = 12;
-                // Two columns, but POS_Name starts at column 2 with span 2, which is past the
-                // declared column count.
+                // Two columns: POS_Num and POS_Name share row 0, one per column.
                 ColumnsCount = 2;
                 SetPositionOfItem(items);
             }
@@ -26,12 +25,12 @@ namespace Valvovo.PosSmartDevice.Model.Transaction.SectionLayouts
                     case PrintSectionItemKey.POS_Num:
                         item.ItemLayout.Row = 0;
                         item.ItemLayout.Column = 0;
-                        item.ItemLayout.ColumnSpan = 2;
+                        item.ItemLayout.ColumnSpan = 1;
                         break;
                     case PrintSectionItemKey.POS_Name:
                         item.ItemLayout.Row = 0;
-                        item.ItemLayout.Column = 2;
-                        item.ItemLayout.ColumnSpan = 2;
+                        item.ItemLayout.Column = 1;
+                        item.ItemLayout.ColumnSpan = 1;
                         break;
                     case PrintSectionItemKey.TicketType:
                         item.ItemLayout.Row = 1;
