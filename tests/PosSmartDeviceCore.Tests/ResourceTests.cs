@@ -39,8 +39,9 @@ namespace Valvovo.PosSmartDevice.Tests
                     foreach (var id in ids)
                         Assert.All(languages, strings => Assert.True(strings.ContainsKey(id), $"{type.Name}: {id}"));
                     int columns = section.DefaultSectionLayout?.ColumnsCount ?? 0;
-                    foreach (var item in section.Items.Where(i => columns > 0))
-                        Assert.True(item.ItemLayout.Column + Math.Max(item.ItemLayout.ColumnSpan, 1) <= columns, $"{type.Name}: {item.Key}");
+                    if (columns > 0)
+                        foreach (var item in section.Items)
+                            Assert.True(item.ItemLayout.Column + Math.Max(item.ItemLayout.ColumnSpan, 1) <= columns, $"{type.Name}: {item.Key}");
                 }
 
             Assert.All(languages, strings => Assert.Equal(5, LinePatternsHelper.GetLinePatterns(strings).Count));
