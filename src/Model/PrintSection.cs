@@ -1,627 +1,479 @@
-using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
-using System.Linq;
-using System.Windows;
-using Valvovo.PosSmartDevice.Data;
-using Valvovo.PosSmartDevice.Enum;
-using Valvovo.PosSmartDevice.Helpers;
-using DevExpress.Mvvm;
 using System;
-using Valvovo.PosSmartDevice.Constants;
-using TextAlignment = Valvovo.PosSmartDevice.Enum.TextAlignment;
+using System.Collections.Generic;
+using System.Linq;
+using System.Linq.Expressions;
 
 namespace Valvovo.PosSmartDevice.Model
 {
     /// <summary>
-    /// Font and alignment settings for one printed field or label, defaulting to 9 point, left
-    /// aligned, normal weight, not italic.
+    /// Base for one receipt part; the constructor builds its default styles and then its item list,
+    /// so subclasses get their items filled in before their own constructor body runs.
     /// </summary>
-    public class PrintSectionItemStyle : ViewModelBase
+    public abstract class PrintSection : DevExpress.Mvvm.ViewModelBase
     {
-        #region Properties
-        public TextAlignment Alignment { get; set; }
-
-        public double FontSize { get; set; }
-
-        public string FontWeight { get; set; }
-
-        public string FontFamily { get; set; }
-
-        public double Padding { get; set; }
-
-        public bool IsItalic { get; set; }
+        protected bool isGCCEnabled = false;
 
         /// <summary>
-        /// IsBold and FontWeight are two views of one setting: setting IsBold rewrites FontWeight,
-        /// but assigning FontWeight directly does not update IsBold.
+        /// Always save and view this id 
         /// </summary>
-        public bool IsBold
+        public Guid Id { get; set; }
+
+        /// <summary>
+        /// Change when set to default
+        /// </summary>
+        public Guid DesignId { get; set; }
+
+        public int Number { get; set; }
+
+        public string ResourceText
         {
-            get
-            {
-                return GetProperty(() => IsBold);
-            }
-
-            set
-            {
-                if (value)
-                {
-                    FontWeight = "Bold";
-                }
-                else
-                {
-                    FontWeight = "Normal";
-                }
-
-                SetProperty(() => IsBold, value);
-            }
-        }
-        #endregion
-
-
-        public PrintSectionItemStyle()
-        {
-            FontSize = 9;
-            Alignment = TextAlignment.Left;
-            FontWeight = "Normal";
-            IsItalic = false;
-            // Assigning IsBold after FontWeight runs the setter, which writes "Normal" back, so
-            // the two stay consistent from construction.
-            IsBold = FontWeight == "Bold";
-        }
-    }
-
-    public class FooterPrintSection : PrintSection
-    {
-        public FooterPrintSection(bool isGCCEnabled = false)
-            : base(LocalizationHelper.GetTextValue("FooterInfo"), isGCCEnabled)
-        {
-            ResourceId = "FooterInfo";
-            SectionType = PrintSectionType.Footer;
+            get => GetProperty(() => ResourceText);
+            set => SetProperty(() => ResourceText, value);
         }
 
-        protected override void LoadItems()
+        public bool IsRepeated { get; set; }
+
+        public Enum.PrintSectionType SectionType { get; set; }
+
+
+        public List<PrintSectionItem> Items
         {
-            // The address field and its label share one 12 point style.
-            PrintSectionItem item = GetSectionItemByType(PrintSectionItemType.Bool, PrintSectionItemKey.PosCardAddress, Constants.Constants.Address, Constants.Constants.AddressLabel, Constants.Constants.AddressExample);
-            PrintSectionItemStyle defaultStyle = GetDefaultItemStyle();
-            defaultStyle.FontSize = 12;
-            item.ChangeItemStyle(defaultStyle);
-            item.ChangeLableStyle(defaultStyle);
-
-            this.AddSectionItem(item);
-            // User cannot remove Location image 
-            AddInternalImageItem(PrintSectionItemKey.PosCardLocationImage,
-                Constants.Constants.PosCardLocationPicture,
-                "/PosSmartDeviceCore;component/Images/posmap.png",
-                true, false);
-            AddExtraTextItem();
-        }
-    }
-
-    public class HeaderPrintSection : PrintSection
-    {
-
-        public HeaderPrintSection(bool isGCCEnabled = false)
-            : base(LocalizationHelper.GetTextValue("HeaderInfo"), isGCCEnabled)
-        {
-            ResourceId = "HeaderInfo";
-            SectionType = PrintSectionType.Header;
+            get => GetProperty(() => Items);
+            set => SetProperty(() => Items, value);
         }
 
-        protected override void LoadItems()
-        {
-            // The logo goes first so it prints above the station name.
-            AddSectionItem(PrintSectionItemType.Image, PrintSectionItemKey.PosLogo, "PosCardLogo", "", "");
-            PrintSectionItem item = GetSectionItemByType(PrintSectionItemType.MultiLineText, PrintSectionItemKey.PosName, Constants.Constants.PosCardName, Constants.Constants.PosCardName, "");
-            PrintSectionItemStyle defaultStyle = GetDefaultItemStyle();
-            defaultStyle.FontWeight = "Bold";
-            defaultStyle.FontSize = 12;
-            defaultStyle.Alignment = TextAlignment.Center;
-            item.ChangeItemStyle(defaultStyle);
-            this.AddSectionItem(item);
+        public PrintSectionLayout DefaultSectionLayout { get; set; }
 
-            // Tax number and tax code fields exist only when regional tax rules apply; otherwise
-            // the header holds just the logo, name, extra text and line break.
-            if (isGCCEnabled)
-            {
-                item = GetSectionItemByType(PrintSectionItemType.Bool,
-                    PrintSectionItemKey.TaxNo,
-                    Constants.Constants.TaxNo,
-                    Constants.Constants.TaxNoLabel,
-                    Constants.Constants.TaxNoExample);
-                defaultStyle = GetDefaultItemStyle();
-                defaultStyle.Alignment = TextAlignment.Center;
-                item.ChangeItemStyle(defaultStyle);
+        public PrintSectionItemStyle DefaultItemStyle { get; set; }
 
-                this.AddSectionItem(item);
+        public PrintSectionItemStyle DefaultItemLabelStyle { get; set; }
 
-                item = GetSectionItemByType(PrintSectionItemType.Bool,
-                   PrintSectionItemKey.TaxNoCode,
-                   Constants.Constants.TaxNoCode,
-                   Constants.Constants.TaxNoCodeLabel,
-                   Constants.Constants.TaxNoCodeExample);
-                defaultStyle = GetDefaultItemStyle();
-                defaultStyle.Alignment = TextAlignment.Center;
-                item.ChangeItemStyle(defaultStyle);
+        public string ResourceId { get; set; }
 
-                this.AddSectionItem(item);
-
-            }
-
-
-            AddExtraTextItem();
-
-            // The line break is added last so it separates the header from the section that
-            // follows.
-            this.AddLineBreakItem(PrintSectionItemKey.LineBreakForHeader);
-
-        }
-
-    }
-
-    public class PrintSectionItemLayout : ViewModelBase
-    {
-        #region Properties
-
-        public int Row
-        {
-            get { return GetProperty(() => Row); }
-            set { SetProperty(() => Row, value); }
-        }
-
-        public int Column
-        {
-            get { return GetProperty(() => Column); }
-            set { SetProperty(() => Column, value); }
-        }
-
-        public int RowSpan
-        {
-            get { return GetProperty(() => RowSpan); }
-            set { SetProperty(() => RowSpan, value); }
-        }
-
-        public int ColumnSpan
-        {
-            get { return GetProperty(() => ColumnSpan); }
-            set { SetProperty(() => ColumnSpan, value); }
-        }
-        #endregion
-
-
-        #region CTORs
-
-        public PrintSectionItemLayout()
-        {
-            Column = 0;
-            Row = 0;
-            ColumnSpan = 0;
-            RowSpan = 0;
-        }
-        #endregion
-    }
-
-    /// <summary>
-    /// Base for section layouts; row and column counts start at zero and the tax flag is kept for
-    /// derived layouts to place tax fields.
-    /// </summary>
-    public abstract class PrintSectionLayout : ViewModelBase
-    {
-
-        #region Fields
-        protected bool isGCCEnabled;
-        #endregion
-
-        #region Properties
-
-        public string ResourceText { get; set; }
-
-        public int RowsCount { get; set; }
-
-        public int ColumnsCount { get; set; }
-
-        #endregion
-
-        #region CTORs
-
-        public PrintSectionLayout(string text, bool isGCCEnabled = false)
+        /// <summary>
+        /// Virtual calls happen here, before any subclass field initializer or constructor body has
+        /// run, so overrides of GetDefaultItemStyle, LoadItems or LoadSpecifiedItems must not rely
+        /// on subclass state.
+        /// </summary>
+        public PrintSection(string text, bool isGCCEnabled = false)
         {
             ResourceText = text;
-            ColumnsCount = 0;
-            RowsCount = 0;
+            // Stored before Load so that item loading in subclasses can branch on it.
             this.isGCCEnabled = isGCCEnabled;
-        }
-
-        #endregion
-
-        /// <summary>
-        /// Derived layouts assign the row and column of each item in the list.
-        /// </summary>
-        protected abstract void SetPositionOfItem(List<PrintSectionItem> items);
-
-    }
-
-    public class MaterialInfoPrintSection : PrintSection
-    {
-        #region CTORs
-
-        /// <summary>
-        /// One class serves both sales and order item lists: isOrder switches only the title and
-        /// resource id. IsRepeated marks the section to print once per line item.
-        /// </summary>
-        public MaterialInfoPrintSection(bool isGCCEnabled = false, bool isOrder = false)
-            : base(isOrder ? LocalizationHelper.GetTextValue("OrderItemInfo") : LocalizationHelper.GetTextValue("MaterialsInfo"), isGCCEnabled)
-        {
-            ResourceId = isOrder ? "OrderItemInfo" : "MaterialsInfo";
-            SectionType = PrintSectionType.Materials;
-            IsRepeated = true;
-            DefaultSectionLayout = new Transaction.SectionLayouts.MaterialInfoPrintSectionLayout(this.Items, string.Empty, isGCCEnabled);
-        }
-        #endregion
-
-        #region Methods
-
-        protected override void LoadItems()
-        {
-            AddBoolItem(PrintSectionItemKey.ItemCode, "MaterialCode", string.Empty, "MaterialCodeExample");
-            // The tax code field is inserted right after the item code so it keeps that position
-            // when tax rules apply.
-            if (isGCCEnabled)
-            {
-                AddBoolItem(PrintSectionItemKey.ItemTaxCode, Constants.Constants.ItemTaxCode,
-                    Constants.Constants.ItemTaxCodeLabel, Constants.Constants.ItemTaxCodeExample);
-            }
-            AddBoolItem(PrintSectionItemKey.ItemName, "ItemName", string.Empty, "MaterialNameExample", false);
-            AddBoolItem(PrintSectionItemKey.ItemNet, "ItemNet", string.Empty, "ItemNetExample", true, true);
-            AddBoolItem(PrintSectionItemKey.ItemQty, "ItemQty", "ItemQtyLabel", "ItemQtyExample", true, true);
-            AddBoolItem(PrintSectionItemKey.ItemUnit, "ItemUnit", "ItemUnitLabel", "ItemUnitExample", true, true);
-            AddBoolItem(PrintSectionItemKey.ItemPrice, "ItemPrice", "ItemPriceLabel", "ItemPriceExample", true, true);
-            AddBoolItem(PrintSectionItemKey.ItemValue, "ItemValue", "ItemValueLabel", "ItemValueExample");
-            AddBoolItem(PrintSectionItemKey.ItemAddition, "ItemAddition", "Extra", "ItemExtraExample");
-            AddBoolItem(PrintSectionItemKey.ItemDiscount, "ItemDiscount", "Discount", "ItemDiscountExample");
-            AddBoolItem(PrintSectionItemKey.ItemTax, "ItemTax", "Vat", "ItemVatExample");
-            AddBoolItem(PrintSectionItemKey.ItemSerialNumbers, "ItemSerialNumbers", "ItemSerialNumbersLabel", "ItemSerialNumbersExample");
-            AddBoolItem(PrintSectionItemKey.ItemComposite, "ItemComposite", "ItemCompositeLabel", "ItemCompositeExample");
-            AddLineBreakForItems();
-
-            this.AddLineBreakItem(PrintSectionItemKey.LineBreakForMaterialInfo);
-        }
-        #endregion
-    }
-
-    public class TicketFooterPrintSection : FooterPrintSection
-    {
-        public TicketFooterPrintSection(bool isGCCEnabled = false)
-            : base(isGCCEnabled)
-        {
-            DefaultSectionLayout = new Transaction.FooterPrintSectionLayout(this.Items, string.Empty, isGCCEnabled);
-        }
-    }
-
-    public class TicketHeaderPrintSection : HeaderPrintSection
-    {
-        public TicketHeaderPrintSection(bool isGCCEnabled)
-            : base(isGCCEnabled)
-        {
-            DefaultSectionLayout = new Transaction.HeaderPrintSectionLayout(this.Items, string.Empty, isGCCEnabled);
+            Id = Guid.NewGuid();
+            if (Items == null)
+                Items = new List<PrintSectionItem>();
+            // Styles must be set before Load, because each new item copies these references in its
+            // own constructor.
+            DefaultItemStyle = GetDefaultItemStyle();
+            DefaultItemLabelStyle = GetDefaultItemLabelStyle();
+            Load();
         }
 
         /// <summary>
-        /// Left empty so that ticket headers add no extra items beyond the standard header ones.
+        /// You must override this function to set the default style of its items
         /// </summary>
-        protected override void LoadSpecifiedItems()
+        /// <returns></returns>
+        public virtual PrintSectionItemStyle GetDefaultItemStyle()
         {
-        }
-    }
-
-    public class TicketInfoPrintSection : PrintSection
-    {
-        public TicketInfoPrintSection(bool isGCCEnabled = false)
-            : base(LocalizationHelper.GetTextValue("TicketInfo"), isGCCEnabled)
-        {
-            ResourceId = "TicketInfo";
-            SectionType = PrintSectionType.TicketInfo;
-            DefaultSectionLayout = new Transaction.SectionLayouts.TicketInfoPrintSectionLayout(this.Items, string.Empty, isGCCEnabled);
+            return new PrintSectionItemStyle();
         }
 
-        protected override void LoadItems()
+        public virtual PrintSectionItemStyle GetDefaultItemLabelStyle()
         {
-
-            AddBoolItem(PrintSectionItemKey.POS_Num, "StationNumber", "StationNumberLabel", "StationNumberExample");
-            AddBoolItem(PrintSectionItemKey.POS_Name, "StationName", "StationNameLabel", "StationNameExample");
-            AddBoolItem(PrintSectionItemKey.TicketType, "TicketType", "TicketTypeLabel", "TicketTypeExample");
-            AddBoolItem(PrintSectionItemKey.TicketNumber, "TicketNumber", "TicketNumberLabel", "TicketNumberExample");
-            AddBoolItem(PrintSectionItemKey.TicketOrderNumber, "OrderNumber", "TicketOrderNumberLabel", "TicketNumberExample");
-
-            PrintSectionItem item = GetBoolSectionItem(PrintSectionItemKey.TicketDate, "TicketDate", "Date");
-            // The sample date is fixed when the section is built, so a design preview shows the
-            // build date, for example "[25-03-2024]".
-            item.DefaultVal = string.Format(@"[{0}]", DateTime.Now.ToString("dd-MM-yyyy"));
-            this.AddSectionItem(item);
-
-
-            item = GetBoolSectionItem(PrintSectionItemKey.TicketTime, "TicketTime", "Time");
-            string printedTime = DateTime.Now.ToShortTimeString();
-            // For Arabic the AM/PM markers of the sample time are swapped for Arabic letters, so
-            // "10:30 PM" previews as "10:30 م". Only the exact English markers are replaced.
-            if (Valvovo.Net.App.Language == "ar")
-            {
-                printedTime = printedTime.Replace("AM", "ص").Replace("PM", "م");
-            }
-            item.ResourceDefaultValueId = "TicketTime";
-            item.DefaultVal = string.Format(@"[{0}]", printedTime);
-
-            this.AddSectionItem(item);
-
-            AddBoolItem(PrintSectionItemKey.TicketCode, "TicketCode", "TicketCodeLable", "TicketCodeExample");
-            AddBoolItem(PrintSectionItemKey.ShiftCode, "ShiftCode", "ShiftCodeLabel", "ShiftCodeExample");
-            AddBoolItem(PrintSectionItemKey.PosUser, "PosUser", "PosUserLabel", "PosUserExample");
-            AddBoolItem(PrintSectionItemKey.TicketNote, "TicketNote", "TicketNoteLabel", "TicketNote");
-            AddBoolItem(PrintSectionItemKey.TicketSalesmanName, "TicketSalesmanName", "TicketSalesmanNameLabel", "TicketSalesmanNameExample");
-            AddBoolItem(PrintSectionItemKey.TicketSalesmanCostCenterName, "TicketSalesmanCostCenterName", "TicketSalesmanCostCenterNameLabel", "TicketSalesmanCostCenterNameExample");
-            // Both barcode fields use the same placeholder image in the designer.
-            AddBarcodeItem(PrintSectionItemKey.TicketCodeBarcode, "TicketCodeBarcode", "/PosSmartDeviceCore;component/Images/barcode.png", true, false);
-            AddBarcodeItem(PrintSectionItemKey.TicketNumberBarcode, "TicketNumberBarcode", "/PosSmartDeviceCore;component/Images/barcode.png", true, false);
-            this.AddLineBreakItem(PrintSectionItemKey.LineBreakForTicketInfo);
-        }
-    }
-
-    public class SalesPrintDesign : PrintDesign
-    {
-
-        private bool isGCCEnabled;
-        #region CTORs
-
-        public SalesPrintDesign()
-        {
-            this.Type = PrintDesignType.Sales;
-        }
-        public bool IsGCCSystemEnabled()
-        {
-            PrintDesignRepository repo = new PrintDesignRepository();
-            return repo.IsGCCSystemEnabled();
+            return new PrintSectionItemStyle();
         }
 
-        #endregion
+        protected PrintSectionItem GetSectionItem()
+        {
+            return new PrintSectionItem(this);
+        }
 
         /// <summary>
-        /// The tax setting is read from the repository on every load, so each new design reflects
-        /// the current setting.
+        /// Empty or null keys give empty texts instead of a lookup; the default value is shown
+        /// wrapped in brackets, e.g. "[Cash]".
         /// </summary>
-        protected override void LoadSections()
+        protected PrintSectionItem GetSectionItemByType(Enum.PrintSectionItemType type, Enum.PrintSectionItemKey key,
+            string resourceText, string value = "", string defValue = "", bool isOptional = true, bool isSelectd = false)
         {
-            isGCCEnabled = IsGCCSystemEnabled();
-
-            // Section numbers 1 to 6 give the print order: header, ticket info, customer, items,
-            // totals, footer. Every section shares the design Id.
-            Sections.Add(new TicketHeaderPrintSection(isGCCEnabled)
-            {
-                DesignId = this.Id,
-                Number = 1
-            });
-
-            Sections.Add(new TicketInfoPrintSection(isGCCEnabled)
-            {
-                DesignId = this.Id,
-                Number = 2
-            });
-
-            Sections.Add(new Sales.Sections.CustomerInfoPrintSection(isGCCEnabled)
-            {
-                DesignId = Id,
-                Number = 3
-            });
-
-            Sections.Add(new MaterialInfoPrintSection(isGCCEnabled)
-            {
-                DesignId = this.Id,
-                Number = 4
-            });
-
-            Sections.Add(new TicketTotalPrintSection(isGCCEnabled)
-            {
-                DesignId = this.Id,
-                Number = 5
-            });
-
-            Sections.Add(new TicketFooterPrintSection(isGCCEnabled)
-            {
-                DesignId = this.Id,
-                Number = 6
-            });
+            var item = GetSectionItem();
+            item.Type = type;
+            item.ResourceId = resourceText;
+            item.ResourceValueId = string.IsNullOrEmpty(value) ? string.Empty : value;
+            item.ResourceDefaultValueId = string.IsNullOrEmpty(defValue) ? string.Empty : defValue;
+            item.ResourceText = string.IsNullOrEmpty(resourceText) ? string.Empty : Helpers.LocalizationHelper.GetTextValue(resourceText);
+            item.Value = string.IsNullOrEmpty(value) ? string.Empty : Helpers.LocalizationHelper.GetTextValue(value);
+            item.DefaultVal = string.IsNullOrEmpty(defValue) ? string.Empty : $"[{Helpers.LocalizationHelper.GetTextValue(defValue)}]";
+            item.Key = key;
+            item.IsOptional = isOptional;
+            item.IsSelected = isSelectd;
+            // A non-optional item is always selected, whatever isSelectd says.
+            if (!isOptional)
+                item.IsSelected = true;
+            return item;
         }
-    }
 
-    public class TotalPrintSection : PrintSection
-    {
-        #region CTORs
-
-        public TotalPrintSection(bool isGCCEnabled = false)
-            : base(LocalizationHelper.GetTextValue("Totals"), isGCCEnabled)
+        protected PrintSectionItem GetBoolSectionItem(Enum.PrintSectionItemKey key, string resourceText, string value = "", string defValue = "", bool isOptional = true, bool isSelectd = false)
         {
-            this.SectionType = PrintSectionType.Totals;
+            return GetSectionItemByType(Enum.PrintSectionItemType.Bool, key, resourceText, value, defValue, isOptional, isSelectd);
         }
-        #endregion
 
-        #region Methods   
-
-        protected override void LoadItems()
+        protected PrintSectionItem GetTotalSectionItem(Enum.PrintSectionItemKey key, string resourceText, string value = "", string defValue = "", bool isOptional = true, bool isSelectd = false)
         {
-            this.AddTotalItem(PrintSectionItemKey.ItemsTotal, "ItemsTotal", "ItemsTotal", "ItemsTotalExample");
-            this.AddTotalItem(PrintSectionItemKey.ItemsDiscountTotal, "ItemsDiscountTotal", "ItemsDiscountTotal", "ItemsDiscountTotalExample");
-            this.AddTotalItem(PrintSectionItemKey.TicketDiscount, "TicketDiscount", "TicketDiscount", "TicketDiscountExample");
-            this.AddTotalItem(PrintSectionItemKey.TotalDiscount, "TotalDiscount", "TotalDiscount", "TotalDiscountExample");
-            this.AddTotalItem(PrintSectionItemKey.ItemsAdditionTotal, "ItemsAdditionTotal", "ItemsAdditionTotal", "ItemsAdditionTotalExample");
-            this.AddTotalItem(PrintSectionItemKey.TicketAddition, "TicketAddition", "TicketAddition", "TicketAdditionExample");
-            this.AddTotalItem(PrintSectionItemKey.TotalAddition, "TotalAddition", "TotalAddition", "TotalAdditionExample");
-            this.AddTotalItem(PrintSectionItemKey.TotalTax, "TotalTax", "TotalTax", "TotalTaxExample");
-            this.AddTotalItem(PrintSectionItemKey.ExchangeSalesReturnNet, "ExchangeSalesReturnNet", "ExchangeSalesReturnNet", "ExchangeSalesReturnNetExample");
-            this.AddTotalItem(PrintSectionItemKey.ItemsValueNet, "ItemsValueNet", "ItemsValueNet", "ItemsValueNetExample");
-            this.AddTotalItem(PrintSectionItemKey.ItemsCount, "ItemsCount", "ItemsCount", "ItemsCountExample");
-            this.AddTotalItem(PrintSectionItemKey.ItemsQtyTotal, "ItemsQtyTotal", "ItemsQtyTotal", "ItemsQtyTotalExample");
-            this.AddLineBreakItem(PrintSectionItemKey.LineBreakForTotal);
+            return GetSectionItemByType(Enum.PrintSectionItemType.TotalItem, key, resourceText, value, defValue, isOptional, isSelectd);
         }
-        #endregion
-    }
 
-    public class TicketTotalPrintSection : TotalPrintSection
-    {
-        public TicketTotalPrintSection(bool isGCCEnabled = false)
-            : base(isGCCEnabled)
+        /// <summary>
+        /// Numbers are 1-based in insertion order, so the first item added gets 1; a null item is
+        /// ignored and takes no number.
+        /// </summary>
+        protected void AddSectionItem(PrintSectionItem item)
         {
-            ResourceId = "Totals";
-            DefaultSectionLayout = new Transaction.TotalPrintSectionLayout(this.Items, string.Empty, isGCCEnabled);
+            if (item == null)
+                return;
+            item.Number = Items.Count + 1;
+            Items.Add(item);
         }
+
+        protected void AddSectionItem(Enum.PrintSectionItemType type, Enum.PrintSectionItemKey key,
+            string resourceText, string value = "", string defValue = "", bool isOptional = true, bool isSelectd = false)
+        {
+            var item = GetSectionItemByType(type, key, resourceText, value, defValue, isOptional, isSelectd);
+            if (item == null)
+                return;
+            AddSectionItem(item);
+        }
+
+        protected void AddLineBreakItem(Enum.PrintSectionItemKey key)
+        {
+            var item = new PrintSectionLineItem(this)
+            {
+                Key = key,
+                ResourceId = "LineBreak",
+                ResourceValueId = "IsDouble",
+                ResourceDefaultValueId = "IsDouble",
+                ResourceText = Helpers.LocalizationHelper.GetTextValue("LineBreak"),
+                Type = Enum.PrintSectionItemType.LineBreak
+            };
+            AddSectionItem(item);
+        }
+
+        protected void AddLineBreakForItems()
+        {
+            var item = new PrintSectionRepatedLineItem(this)
+            {
+                Key = Enum.PrintSectionItemKey.LineBreakForItems,
+                ResourceId = "LineBreakForItems",
+                ResourceValueId = "IsDouble",
+                ResourceDefaultValueId = "IsDouble",
+                ResourceText = Helpers.LocalizationHelper.GetTextValue("LineBreakForItems"),
+                Type = Enum.PrintSectionItemType.LineBreakForItems,
+            };
+            AddSectionItem(item);
+        }
+
+        /// <summary>
+        /// This shares the LineBreakForItems key and its display text with AddLineBreakForItems,
+        /// and only the resource id differs, so key-based lookups and layouts treat both alike.
+        /// </summary>
+        protected void AddLineBreakForOrders()
+        {
+            var item = new PrintSectionRepatedLineItem(this)
+            {
+                Key = Enum.PrintSectionItemKey.LineBreakForItems,
+                ResourceId = "LineBreakForOrders",
+                ResourceValueId = "IsDouble",
+                ResourceDefaultValueId = "IsDouble",
+                ResourceText = Helpers.LocalizationHelper.GetTextValue("LineBreakForItems"),
+                Type = Enum.PrintSectionItemType.LineBreakForItems,
+            };
+            AddSectionItem(item);
+        }
+
+        protected void AddExtraTextItem()
+        {
+            var item = GetSectionItem();
+
+            item.Key = Enum.PrintSectionItemKey.ExtraText;
+            item.ResourceId = "Text";
+            item.ResourceValueId = "Text";
+            item.ResourceText = item.Value = Helpers.LocalizationHelper.GetTextValue("Text");
+            item.Type = Enum.PrintSectionItemType.MultiLineText;
+
+            // A fresh default style instance is changed here, so the section's shared
+            // DefaultItemStyle stays as it was, and the item is marked as custom-styled.
+            var style = GetDefaultItemStyle();
+            style.FontSize = 11;
+            style.Alignment = Enum.TextAlignment.Center;
+            item.ChangeItemStyle(style);
+
+            AddSectionItem(item);
+        }
+
+        protected void AddBoolItem(Enum.PrintSectionItemKey key, string resourceText, string value = "", string defValue = ""
+            , bool isOptional = true, bool isSelectd = false)
+        {
+            var item = GetBoolSectionItem(key, resourceText, value, defValue, isOptional, isSelectd);
+            if (item == null)
+                return;
+            AddSectionItem(item);
+        }
+
+        protected void AddBarcodeItem(Enum.PrintSectionItemKey key, string resourceText, string value, bool isOptional = true, bool isSelectd = false)
+        {
+            var item = GetSectionItemByType(Enum.PrintSectionItemType.Barcode, key, resourceText
+                , string.Empty, string.Empty, isOptional, isSelectd);
+            if (item == null)
+                return;
+            // Set after the shared builder so that the raw value is kept and not run through
+            // localization.
+            item.Value = value;
+
+            var style = GetDefaultItemStyle();
+            style.FontSize = 11;
+            style.Alignment = Enum.TextAlignment.Center;
+            item.ChangeItemStyle(style);
+
+            AddSectionItem(item);
+        }
+
+        protected void AddInternalImageItem(Enum.PrintSectionItemKey key, string resourceText, string value, bool isOptional = true, bool isSelectd = false)
+        {
+            var item = GetSectionItemByType(Enum.PrintSectionItemType.InternalImage, key, resourceText, string.Empty, string.Empty,
+                isOptional, isSelectd);
+            if (item == null)
+                return;
+            item.Value = value;
+            
+            AddSectionItem(item);
+        }
+
+        /// <summary>
+        /// Use Default value to specify left value and value is the value of entity that will be set for it
+        /// </summary>
+        protected void AddTotalItem(Enum.PrintSectionItemKey key, string resourceText, string value = "", string defValue = ""
+            , bool isOptional = true, bool isSelectd = false)
+        {
+            var item = GetTotalSectionItem(key, resourceText, value, defValue, isOptional, isSelectd);
+            if (item == null)
+                return;
+            AddSectionItem(item);
+        }
+
+        /// <summary>
+        /// Generic items load first, then the section-specific ones, so the specific items get the
+        /// higher Numbers.
+        /// </summary>
+        private void Load()
+        {
+            LoadItems();
+            LoadSpecifiedItems();
+        }
+
+        protected virtual void LoadSpecifiedItems()
+        {
+
+        }
+
+        protected abstract void LoadItems();
     }
 
     /// <summary>
-    /// The constructor calls the abstract LoadSections, so derived overrides run before their own
-    /// constructor bodies. SalesPrintDesign therefore sets its tax flag inside LoadSections rather
-    /// than in its constructor.
+    /// One selectable entry of a section, with its own grid placement and styles.
     /// </summary>
-    public abstract class PrintDesign : ViewModel.ViewModelBase
+    public class PrintSectionItem : DevExpress.Mvvm.ViewModelBase
     {
-        protected abstract void LoadSections();
+        private PrintSectionItemStyle m_ItemStyle;
 
-        #region Properties
+        private PrintSectionItemStyle m_LabelStyle;
 
         public Guid Id { get; set; }
 
         public int Number { get; set; }
 
-        [Required(AllowEmptyStrings = false, ErrorMessageResourceType = typeof(DevExpress.Xpf.LayoutControl.Resources), ErrorMessageResourceName = "FieldIsRequired")]
-        public string Name
+        public string ResourceId { get; set; }
+
+        /// <summary>
+        /// For page property it is but if it is substitutional string, it is property key
+        /// </summary>
+        public string ResourceValueId { get; set; }
+
+        public string ResourceDefaultValueId { get; set; }
+
+        public string ResourceText
         {
-            get { return GetProperty(() => Name); }
-            set { SetProperty(() => Name, value); }
+            get => GetProperty(() => ResourceText);
+            set => SetProperty(() => ResourceText, value);
         }
 
-        public string LatinName
+        public Enum.PrintSectionItemType Type { get; set; }
+
+        public bool IsOptional { get; set; }
+
+        public Enum.PrintSectionItemKey Key { get; set; }
+
+        public PrintSectionItemLayout ItemLayout { get; set; }
+
+        public PrintSectionItemStyle ItemStyle
         {
-            get { return GetProperty(() => LatinName); }
-            set { SetProperty(() => LatinName, value); }
+            get => m_ItemStyle;
+            private set
+            {
+                m_ItemStyle = value;
+                // Compared by reference: a style that only has equal settings to the default but
+                // is a different instance still counts as custom.
+                if (m_ItemStyle != Section.DefaultItemStyle)
+                    IsCustomItemStyle = true;
+                else
+                    IsCustomItemStyle = false;
+            }
         }
 
-        public PrintDesignType Type
+        public PrintSectionItemStyle LabelStyle
         {
-            get { return GetProperty(() => Type); }
-            set { SetProperty(() => Type, value); }
+            get => m_LabelStyle;
+            private set
+            {
+                m_LabelStyle = value;
+                if (m_LabelStyle != Section.DefaultItemLabelStyle)
+                    IsCustomLabelStyle = true;
+                else
+                    IsCustomLabelStyle = false;
+            }
         }
 
         /// <summary>
-        /// Setting the language also sets the text direction: English is left to right, Arabic and
-        /// any other value right to left.
+        /// Shows if the ItemStyle is Custom
         /// </summary>
-        public LanguageType PrintLanguage
+        public bool IsCustomItemStyle
         {
-            get { return GetProperty(() => PrintLanguage); }
+            get;
+            private set;
+        }
+
+        /// <summary>
+        /// Shows if the LabelStyle is Custom
+        /// </summary>
+        public bool IsCustomLabelStyle
+        {
+            get;
+            private set;
+        }
+
+        public bool IsSelected
+        {
+            get => GetProperty(() => IsSelected);
+            // Selecting the material-info line break turns off the final line of the items line
+            // break, so two closing lines are not drawn together.
             set
             {
-                switch (value)
+                //from lineBreaks for details
+                if (Key == Enum.PrintSectionItemKey.LineBreakForMaterialInfo)
                 {
-                    case LanguageType.Arabic:
-                        Direction = FlowDirection.RightToLeft;
-                        break;
-                    case LanguageType.English:
-                        Direction = FlowDirection.LeftToRight;
-                        break;
-                    default:
-                        Direction = FlowDirection.RightToLeft;
-                        break;
+                    // Both AddLineBreakForItems and AddLineBreakForOrders use this key, so only
+                    // the first one added is affected.
+                    var lineItem = Section.Items.Where(k => k.Key == Enum.PrintSectionItemKey.LineBreakForItems).FirstOrDefault();
+                    if (lineItem != null)
+                    {
+                        var rItem = lineItem as PrintSectionRepatedLineItem;
+                        if (rItem != null)
+                            rItem.DrawLastLine = !value;
+                    }
                 }
-                SetProperty(() => PrintLanguage, value);
+                // Reads Section.Items, so Section must be non-null whenever the key is
+                // LineBreakForMaterialInfo.
+                SetProperty(() => IsSelected, value);
             }
         }
-        public FlowDirection Direction
+
+        public string Value
         {
-            get { return GetProperty(() => Direction); }
-            set { SetProperty(() => Direction, value); }
+            get => GetProperty(() => Value);
+            set => SetProperty(() => Value, value);
         }
 
-        public string PrintLanguageText
+        public string DefaultVal
         {
+            get => GetProperty(() => DefaultVal);
+            set => SetProperty(() => DefaultVal, value);
+        }
 
-            get
+        public PrintSection Section { get; private set; }
+
+        public PrintSectionItem(PrintSection section)
+        {
+            Section = section;
+            // With no section, both styles stay null, and ChangeItemStyle and ChangeLableStyle
+            // then do nothing.
+            if (Section != null)
             {
-                switch (PrintLanguage)
-                {
-                    case LanguageType.Arabic:
-                        return LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyArabicLanguage);
-                    case LanguageType.English:
-                        return LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyEnglishLanguage);
-                    default:
-                        return string.Empty;
-                }
+                ItemStyle = Section.DefaultItemStyle;
+                LabelStyle = Section.DefaultItemLabelStyle;
             }
+            IsOptional = true;
+            IsSelected = false;
+            Id = Guid.NewGuid();
+            ItemLayout = new PrintSectionItemLayout();
+            ResourceText = string.Empty;
+            Value = string.Empty;
+            DefaultVal = string.Empty;
         }
 
         /// <summary>
-        /// Design types without a case here return an empty description.
+        /// The style changes only when one is already set; an item built without a section keeps a
+        /// null style.
         /// </summary>
-        public string TypeDesc
+        internal void ChangeItemStyle(PrintSectionItemStyle style)
         {
-            get
-            {
-                string res = string.Empty;
-                switch (Type)
-                {
-                    case PrintDesignType.Sales:
-                        res = LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeMaterialTX);
-                        break;
-                    case PrintDesignType.SalesReturnCoupon:
-                        res = LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeReturnCoupon);
-                        break;
-                    case PrintDesignType.SalesOrder:
-                        res = LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeSalesOrder);
-                        break;
-                    case PrintDesignType.DriverOrdersSummary:
-                        res = LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeDriverOrdersSummary);
-                        break;
-                }
-
-                return res;
-            }
+            if (ItemStyle != null)
+                ItemStyle = style;
         }
 
-        public List<PrintSection> Sections
+        internal void ChangeLableStyle(PrintSectionItemStyle style)
         {
-            get { return GetProperty(() => Sections); }
-            set { SetProperty(() => Sections, value); }
+            if (LabelStyle != null)
+                LabelStyle = style;
         }
-        #endregion
+    }
 
-        #region CTORs
-
-        public PrintDesign()
+    public class PrintSectionLineItem : PrintSectionItem
+    {
+        public PrintSectionLineItem(PrintSection section) : base(section)
         {
-            this.Id = Guid.NewGuid();
-            this.Name = string.Empty;
-            this.LatinName = string.Empty;
-            this.Sections = new List<PrintSection>();
-            // A culture key containing "ar" anywhere selects Arabic, anything else English. An
-            // empty or null key defaults to Arabic.
-            string key = LocalizationHelper.Language;
-            if (!string.IsNullOrEmpty(key))
-            {
-                if (key.Contains("ar"))
-                {
-                    this.PrintLanguage = LanguageType.Arabic;
-                }
-                else
-                {
-                    this.PrintLanguage = LanguageType.English;
-                }
-            }
-            else
-            {
-                PrintLanguage = LanguageType.Arabic;
-            }
-
-            // This must stay last so that Id is already assigned when sections copy it into
-            // DesignId.
-            LoadSections();
+            Pattern = Enum.LinePattern.Solid;
+            IsDouble = false;
         }
-        #endregion
+
+        public Enum.LinePattern Pattern
+        {
+            get => GetProperty(() => Pattern);
+            set => SetProperty(() => Pattern, value);
+        }
+
+        public bool IsDouble
+        {
+            get => GetProperty(() => IsDouble);
+            set => SetProperty(() => IsDouble, value);
+        }
+    }
+
+    public class PrintSectionRepatedLineItem : PrintSectionLineItem
+    {
+        /// <summary>
+        /// The last line is drawn unless a LineBreakForMaterialInfo item is selected.
+        /// </summary>
+        public PrintSectionRepatedLineItem(PrintSection section) : base(section)
+        {
+            DrawLastLine = true;
+        }
+
+        /// <summary>
+        /// If false no Line drawed in the end
+        /// </summary>
+        public bool DrawLastLine
+        {
+            get => GetProperty(() => DrawLastLine);
+            set => SetProperty(() => DrawLastLine, value);
+        }
     }
 }
