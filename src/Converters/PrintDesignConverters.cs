@@ -86,32 +86,32 @@ namespace Valvovo.PosSmartDevice.Converters
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // Sales is the starting value, so unknown or null inputs show the Sales label.
-            KeyValuePair<MaterialOperationType, string> dictMaterialOperationType = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.Sales, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypeSales));
+            KeyValuePair<MaterialOperationType, string> operationTypeItem = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.Sales, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypeSales));
             if (value is MaterialOperationType)
             {
                 switch ((MaterialOperationType)value)
                 {
                     case MaterialOperationType.Sales:
-                        dictMaterialOperationType = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.Sales, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypeSales));
+                        operationTypeItem = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.Sales, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypeSales));
                         break;
                     case MaterialOperationType.ReturnedSales:
-                        dictMaterialOperationType = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.ReturnedSales, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypeSalesReturn));
+                        operationTypeItem = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.ReturnedSales, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypeSalesReturn));
                         break;
                     case MaterialOperationType.Purchases:
-                        dictMaterialOperationType = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.Purchases, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypePurchase));
+                        operationTypeItem = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.Purchases, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypePurchase));
                         break;
                     case MaterialOperationType.ReturnedPurchases:
-                        dictMaterialOperationType = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.ReturnedPurchases, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypePurchaseReturn));
+                        operationTypeItem = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.ReturnedPurchases, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypePurchaseReturn));
                         break;
                     case MaterialOperationType.SalesOrderDelivery:
-                        dictMaterialOperationType = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.SalesOrderDelivery, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypeSalesOrderDelivery));
+                        operationTypeItem = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.SalesOrderDelivery, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypeSalesOrderDelivery));
                         break;
                     case MaterialOperationType.SalesOrderPickUp:
-                        dictMaterialOperationType = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.SalesOrderPickUp, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypeSalesOrderPickUp));
+                        operationTypeItem = new KeyValuePair<MaterialOperationType, string>(MaterialOperationType.SalesOrderPickUp, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyMTOperationTypeSalesOrderPickUp));
                         break;
                 }
             }
-            return dictMaterialOperationType;
+            return operationTypeItem;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
@@ -177,26 +177,26 @@ namespace Valvovo.PosSmartDevice.Converters
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // Sales is the fallback for unknown or null values.
-            KeyValuePair<PrintDesignType, string> dictPrintDesingType = new KeyValuePair<PrintDesignType, string>(PrintDesignType.Sales, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeMaterialTX));
+            KeyValuePair<PrintDesignType, string> designTypeItem = new KeyValuePair<PrintDesignType, string>(PrintDesignType.Sales, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeMaterialTX));
             if (value is PrintDesignType)
             {
                 switch ((PrintDesignType)value)
                 {
                     case PrintDesignType.Sales:
-                        dictPrintDesingType = new KeyValuePair<PrintDesignType, string>(PrintDesignType.Sales, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeMaterialTX));
+                        designTypeItem = new KeyValuePair<PrintDesignType, string>(PrintDesignType.Sales, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeMaterialTX));
                         break;
                     case PrintDesignType.SalesReturnCoupon:
-                        dictPrintDesingType = new KeyValuePair<PrintDesignType, string>(PrintDesignType.SalesReturnCoupon, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeReturnCoupon));
+                        designTypeItem = new KeyValuePair<PrintDesignType, string>(PrintDesignType.SalesReturnCoupon, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeReturnCoupon));
                         break;
                     case PrintDesignType.SalesOrder:
-                        dictPrintDesingType = new KeyValuePair<PrintDesignType, string>(PrintDesignType.SalesOrder, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeSalesOrder));
+                        designTypeItem = new KeyValuePair<PrintDesignType, string>(PrintDesignType.SalesOrder, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeSalesOrder));
                         break;
                     case PrintDesignType.DriverOrdersSummary:
-                        dictPrintDesingType = new KeyValuePair<PrintDesignType, string>(PrintDesignType.DriverOrdersSummary, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeDriverOrdersSummary));
+                        designTypeItem = new KeyValuePair<PrintDesignType, string>(PrintDesignType.DriverOrdersSummary, LocalizationHelper.GetTextValue(Constants.Constants.ResourceKeyPDTypeDriverOrdersSummary));
                         break;
                 }
             }
-            return dictPrintDesingType;
+            return designTypeItem;
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {

@@ -50,12 +50,12 @@ namespace Valvovo.PosSmartDevice.Data
         /// </summary>
         public List<AdditionalCopyPrintSettingMatGroup> GetAll(Guid stationGuid)
         {
-            List<AdditionalCopyPrintSettingMatGroup> stations = null;
+            List<AdditionalCopyPrintSettingMatGroup> matGroups = null;
             DataSet ds = new DataSet();
-            AdditionalCopyPrintSettingMatGroup station = new AdditionalCopyPrintSettingMatGroup();
+            AdditionalCopyPrintSettingMatGroup matGroup = new AdditionalCopyPrintSettingMatGroup();
             // The filter text is built by ToSQLGetAll on the model. The Guid is formatted with its
             // default string form.
-            string query = station.ToSQLGetAll("StationGUID = '" + stationGuid + "'");
+            string query = matGroup.ToSQLGetAll("StationGUID = '" + stationGuid + "'");
             try
             {
                 SQLHelper sqlHelper = new SQLHelper(DbConnectionStr);
@@ -63,12 +63,12 @@ namespace Valvovo.PosSmartDevice.Data
 
                 if (ds != null && ds.Tables != null && ds.Tables.Count > 0)
                 {
-                    stations = new List<AdditionalCopyPrintSettingMatGroup>();
+                    matGroups = new List<AdditionalCopyPrintSettingMatGroup>();
                     foreach (DataRow dr in ds.Tables[0].Rows)
                     {
-                        station = new AdditionalCopyPrintSettingMatGroup();
-                        station.Load(dr);
-                        stations.Add(station);
+                        matGroup = new AdditionalCopyPrintSettingMatGroup();
+                        matGroup.Load(dr);
+                        matGroups.Add(matGroup);
                     }
                 }
             }
@@ -77,7 +77,7 @@ namespace Valvovo.PosSmartDevice.Data
                 // Errors are shown to the user and swallowed, so callers only see the null result.
                 ValvovoMessageBox.ErrOk(LocalizationHelper.GetTextValue("SqlSaveErrorMessage"), ex.Message);
             }
-            return stations;
+            return matGroups;
         }
 
         /// <summary>
@@ -87,9 +87,9 @@ namespace Valvovo.PosSmartDevice.Data
         public List<AdditionalCopyPrintSettingMatGroup> GetAll(Guid stationGuid, Guid additionalCopyPSGuid, Guid pdGuid, int operationType, string groupGuidList)
         {            
             Dictionary<string, object> parameters = new Dictionary<string, object>();
-            List<AdditionalCopyPrintSettingMatGroup> stations = null;
+            List<AdditionalCopyPrintSettingMatGroup> matGroups = null;
             DataSet ds = new DataSet();
-            AdditionalCopyPrintSettingMatGroup station = new AdditionalCopyPrintSettingMatGroup();
+            AdditionalCopyPrintSettingMatGroup matGroup = new AdditionalCopyPrintSettingMatGroup();
             string storeProcedureName = "prcPOSSDAdditionalCopyPrintSetting_GetUsedGroup";
             try
             {
@@ -106,12 +106,12 @@ namespace Valvovo.PosSmartDevice.Data
 
                 if (ds != null && ds.Tables != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
-                    stations = new List<AdditionalCopyPrintSettingMatGroup>();
+                    matGroups = new List<AdditionalCopyPrintSettingMatGroup>();
                     foreach (DataRow dr in ds.Tables[0].Rows)
                     {
-                        station = new AdditionalCopyPrintSettingMatGroup();
-                        station.Load(dr);
-                        stations.Add(station);
+                        matGroup = new AdditionalCopyPrintSettingMatGroup();
+                        matGroup.Load(dr);
+                        matGroups.Add(matGroup);
                     }
                 }
             }
@@ -119,7 +119,7 @@ namespace Valvovo.PosSmartDevice.Data
             {
                 ValvovoMessageBox.ErrOk(LocalizationHelper.GetTextValue("SqlSaveErrorMessage"), ex.Message);
             }
-            return stations;
+            return matGroups;
         }
 
  

@@ -12,7 +12,6 @@ using Valvovo.PosSmartDevice.Model.AdditionalCopyPS;
 
 namespace Valvovo.PosSmartDevice.Data
 {
-    using System.Reflection;
 
     [Obfuscation(Exclude = true, ApplyToMembers = true)]
 
@@ -198,7 +197,7 @@ namespace Valvovo.PosSmartDevice.Data
             DataSet psData = new DataSet();
 
             Dictionary<string, object> dictionary;
-            AdditionalCopyPrintSetting psData2 = null;
+            AdditionalCopyPrintSetting printSetting = null;
 
             string sql = "prcPOSSD_AdditionalCopyPrintSetting_Get";
 
@@ -214,7 +213,7 @@ namespace Valvovo.PosSmartDevice.Data
                 psDataList = LoadData(psData);
                 if (psDataList != null && psDataList.Count > 0)
                 {
-                    psData2 = psDataList[0];
+                    printSetting = psDataList[0];
                 }
 
             }
@@ -223,7 +222,7 @@ namespace Valvovo.PosSmartDevice.Data
                 ValvovoMessageBox.ErrOk($"{LocalizationHelper.GetTextValue("SqlSaveErrorMessage")}", $"{ex.Message}");
             }
 
-            return psData2;
+            return printSetting;
         }
         /// <summary>
         /// Update writes the header, then replaces the material groups and station links, all in

@@ -120,7 +120,7 @@ namespace Valvovo.PosSmartDevice.Data
                         defaultReadList = columnState.Split(new char[] { ',' }).ToList();
                     }
                 }
-                // When no filter state has been saved, NoFilter is returned so the caller always
+                // When no filter state has been saved, ShiftFromDate is returned so the caller always
                 // receives a value to apply.
                 if (ds.Tables[0].Rows.Count == 0 && stateType == (int)ShiftGridColumnsStateType.ShiftFilter)
                     defaultReadList.Add(((int)FilterShiftState.ShiftFromDate).ToString());

@@ -208,7 +208,7 @@ namespace Valvovo.PosSmartDevice.Data
         /// </summary>
         public bool Find(int number)
         {
-            if (GetLayoutByGuid(number))
+            if (LayoutNumberExists(number))
             {
                 return true;
             }
@@ -257,7 +257,7 @@ namespace Valvovo.PosSmartDevice.Data
             return null;
         }
 
-        private bool GetLayoutByGuid(int number)
+        private bool LayoutNumberExists(int number)
         {
             try
             {
@@ -326,7 +326,7 @@ namespace Valvovo.PosSmartDevice.Data
         {
             // The same GUID is bound three times because each condition has its own parameter
             // name.
-            const string sqlMaterialCommand = "SELECT COUNT(PD.GUID) FROM POSSDPrintDesign000 AS PD " +
+            const string usageCountSql = "SELECT COUNT(PD.GUID) FROM POSSDPrintDesign000 AS PD " +
                                    "LEFT JOIN  POSSDStationPrintDesign000 AS SPD ON (SPD.PrintDesignGUID = PD.GUID) " +
                                    "LEFT JOIN POSSDStationReturnCouponSettings000 AS SRCS ON(SRCS.PrintDesignTypeGUID = PD.GUID) " +
                                    "LEFT JOIN POSSDAdditionalCopyPrintSettingHeader000 AS CPS ON(CPS.PrintDesignGUID = PD.GUID) " +
@@ -338,7 +338,7 @@ namespace Valvovo.PosSmartDevice.Data
             {
                 using (SqlConnection sqlConnection = new SqlConnection(FileInfo.ConnectionString))
                 {
-                    using (SqlCommand sqlCommand = new SqlCommand(sqlMaterialCommand, sqlConnection))
+                    using (SqlCommand sqlCommand = new SqlCommand(usageCountSql, sqlConnection))
                     {
                         sqlCommand.CommandType = System.Data.CommandType.Text;
                         sqlCommand.Parameters.AddWithValue("@p1", guid);

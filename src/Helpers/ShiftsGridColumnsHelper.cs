@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using Valvovo.PosSmartDevice.Enum;
 
 namespace Valvovo.PosSmartDevice.Helpers
 {
@@ -172,10 +173,10 @@ namespace Valvovo.PosSmartDevice.Helpers
             {
                 FieldName = fieldName,
                 Header = GetHeaderText(fieldName),
-                VisibleIndex = SetColumnVisibleIndex(fieldId),
-                Visible = SetColumnVisibility(fieldId),
-                GroupIndex = SetColumnGroupLevel(fieldId),
-                Fixed = SetColumnFixedStyle(fieldId)
+                VisibleIndex = GetColumnVisibleIndex(fieldId),
+                Visible = GetColumnVisibility(fieldId),
+                GroupIndex = GetColumnGroupLevel(fieldId),
+                Fixed = GetColumnFixedStyle(fieldId)
             };
 
             // Every column gets a plain text editor with default alignment.
@@ -187,7 +188,7 @@ namespace Valvovo.PosSmartDevice.Helpers
             return column;
         }
 
-        private int SetColumnVisibleIndex(int fieldId)
+        private int GetColumnVisibleIndex(int fieldId)
         {
             // A saved position wins. With no saved order, or with an ID absent from it, the column
             // falls back to its default position. For example, OrderState ["3","1"] puts Code at 0
@@ -204,7 +205,7 @@ namespace Valvovo.PosSmartDevice.Helpers
 
             return visibleIndex;
         }
-        private bool SetColumnVisibility(int fieldId)
+        private bool GetColumnVisibility(int fieldId)
         {
             // A null or empty saved list shows all columns. Otherwise only listed IDs are visible.
             if (VisibleState == null || VisibleState.Count == 0)
@@ -214,7 +215,7 @@ namespace Valvovo.PosSmartDevice.Helpers
 
             return VisibleState.FirstOrDefault(s => s == fieldId.ToString()) != null;
         }
-        private int SetColumnGroupLevel(int fieldId)
+        private int GetColumnGroupLevel(int fieldId)
         {
             // The index in GroupingState becomes the group level, and -1 leaves the column
             // ungrouped. Convert.ToInt32 throws FormatException on a non-numeric entry.
@@ -227,7 +228,7 @@ namespace Valvovo.PosSmartDevice.Helpers
             }
             return -1;
         }
-        private FixedStyle SetColumnFixedStyle(int fieldId)
+        private FixedStyle GetColumnFixedStyle(int fieldId)
         {
             // Any listed column is pinned left, whichever side it was fixed to when saved.
             for (int fIndex = 0; fIndex < FixedState.Count; fIndex++)
@@ -246,26 +247,26 @@ namespace Valvovo.PosSmartDevice.Helpers
         {
             switch (fieldId)
             {
-                case STATION_NAME_ID: return 1;
-                case EMPLOYEE_NAME_ID: return 2;
-                case CODE_ID: return 3;
-                case STATE_STR_ID: return 4;
-                case OPEN_DATE_ID: return 5;
-                case CLOSE_DATE_ID: return 6;
-                case OPENING_CASH_ID: return 7;
-                case SALES_COUNT_ID: return 8;
-                case SALES_TOTAL_ID: return 9;
-                case RETURN_SALES_COUNT_ID: return 10;
-                case RETURN_SALES_TOTAL_ID: return 11;
-                case EXTERNAL_OPERATION_AMOUNT_ID: return 16;
-                case RECEIVE_OPERATION_COUNT_ID: return 12;
-                case RECEIVE_OPERATION_TOTAL_ID: return 13;
-                case PAYMENT_OPERATION_COUNT_ID: return 14;
-                case PAYMENT_OPERATION_TOTAL_ID: return 15;
-                case CASH_ID: return 17;
-                case DEFICIT_SURPLUS_ID: return 18;
-                case PAY_CENTRAL_BOX_ID: return 19;
-                case FLOAT_CASH_ID: return 20;
+                case STATION_NAME_ID: return (int)OrginalShiftGridColumnOrderIndex.StationName;
+                case EMPLOYEE_NAME_ID: return (int)OrginalShiftGridColumnOrderIndex.EmployeeName;
+                case CODE_ID: return (int)OrginalShiftGridColumnOrderIndex.Code;
+                case STATE_STR_ID: return (int)OrginalShiftGridColumnOrderIndex.StateStr;
+                case OPEN_DATE_ID: return (int)OrginalShiftGridColumnOrderIndex.OpenDate;
+                case CLOSE_DATE_ID: return (int)OrginalShiftGridColumnOrderIndex.CloseDate;
+                case OPENING_CASH_ID: return (int)OrginalShiftGridColumnOrderIndex.OpeningCash;
+                case SALES_COUNT_ID: return (int)OrginalShiftGridColumnOrderIndex.SalesCount;
+                case SALES_TOTAL_ID: return (int)OrginalShiftGridColumnOrderIndex.SalesTotal;
+                case RETURN_SALES_COUNT_ID: return (int)OrginalShiftGridColumnOrderIndex.ReturnSalesCount;
+                case RETURN_SALES_TOTAL_ID: return (int)OrginalShiftGridColumnOrderIndex.ReturnSalesTotal;
+                case EXTERNAL_OPERATION_AMOUNT_ID: return (int)OrginalShiftGridColumnOrderIndex.ExternalOperationAmount;
+                case RECEIVE_OPERATION_COUNT_ID: return (int)OrginalShiftGridColumnOrderIndex.ReceiveOperationCount;
+                case RECEIVE_OPERATION_TOTAL_ID: return (int)OrginalShiftGridColumnOrderIndex.ReceiveOperationTotal;
+                case PAYMENT_OPERATION_COUNT_ID: return (int)OrginalShiftGridColumnOrderIndex.PaymentOperationCount;
+                case PAYMENT_OPERATION_TOTAL_ID: return (int)OrginalShiftGridColumnOrderIndex.PaymentOperationTotal;
+                case CASH_ID: return (int)OrginalShiftGridColumnOrderIndex.Cash;
+                case DEFICIT_SURPLUS_ID: return (int)OrginalShiftGridColumnOrderIndex.DeficitSurplus;
+                case PAY_CENTRAL_BOX_ID: return (int)OrginalShiftGridColumnOrderIndex.PayCentralBox;
+                case FLOAT_CASH_ID: return (int)OrginalShiftGridColumnOrderIndex.FloatCash;
                 default: return 0;
             }
         }
