@@ -26,8 +26,8 @@ namespace Valvovo.PosSmartDevice.Model.DriverOrdersSummary
         
         public bool IsGCCSystemEnabled()
         {
-            PrintDesignRepository repostiroy = new PrintDesignRepository();
-            return repostiroy.IsGCCSystemEnabled();
+            PrintDesignRepository repository = new PrintDesignRepository();
+            return repository.IsGCCSystemEnabled();
         }
 
         /// <summary>

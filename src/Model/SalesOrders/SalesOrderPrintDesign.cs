@@ -31,8 +31,8 @@ namespace Valvovo.PosSmartDevice.Model.SalesOrders
         /// </summary>
         public bool IsGCCSystemEnabled()
         {
-            PrintDesignRepository repostiroy = new PrintDesignRepository();
-            return repostiroy.IsGCCSystemEnabled();
+            PrintDesignRepository repository = new PrintDesignRepository();
+            return repository.IsGCCSystemEnabled();
         }
 
         /// <summary>

@@ -30,10 +30,10 @@ namespace Valvovo.PosSmartDevice.Model.DriverOrdersSummary.Sections
         {
             // The sample time is taken once so the order time and the delivery time match; in
             // Arabic AM and PM become the Arabic markers.
-            string timeFormat = DateTime.Now.ToShortTimeString();
+            string sampleTime = DateTime.Now.ToShortTimeString();
             if (Net.App.Language == "ar")
             {
-                timeFormat = timeFormat.Replace("AM", "ص").Replace("PM", "م");
+                sampleTime = sampleTime.Replace("AM", "ص").Replace("PM", "م");
             }
 
             // The order number and net value are built with GetBoolSectionItem so SetStyle can
@@ -67,19 +67,19 @@ namespace Valvovo.PosSmartDevice.Model.DriverOrdersSummary.Sections
             PrintSectionItem timeSecItem = GetBoolSectionItem(PrintSectionItemKey.TicketTime, "OrderTime", "Time", "", true, false);
             timeSecItem.ResourceDefaultValueId = "OrderTime";
            
-            timeSecItem.DefaultVal = string.Format("[{0}]", timeFormat);
+            timeSecItem.DefaultVal = string.Format("[{0}]", sampleTime);
             AddSectionItem(timeSecItem);
             AddBoolItem(PrintSectionItemKey.TicketNote, "OrderNote", "OrderInfoLabel", "OrderInfoExample", true, false);
             /*****Delivery Info******/
-            PrintSectionItem itemD = GetBoolSectionItem(PrintSectionItemKey.TicketDeliveryDate, "TicketDeliveryDate", "TicketDeliveryDateLabel",
+            PrintSectionItem deliveryDateItem = GetBoolSectionItem(PrintSectionItemKey.TicketDeliveryDate, "TicketDeliveryDate", "TicketDeliveryDateLabel",
                "", true, false);
-            itemD.DefaultVal = string.Format("[{0}]", DateTime.Now.ToString("dd-MM-yyyy"));
-            AddSectionItem(itemD);
+            deliveryDateItem.DefaultVal = string.Format("[{0}]", DateTime.Now.ToString("dd-MM-yyyy"));
+            AddSectionItem(deliveryDateItem);
 
-            PrintSectionItem itemDT = GetBoolSectionItem(PrintSectionItemKey.TicketDeliveryTime, "TicketDeliveryTime", "TicketDeliveryTimeLabel",
+            PrintSectionItem deliveryTimeItem = GetBoolSectionItem(PrintSectionItemKey.TicketDeliveryTime, "TicketDeliveryTime", "TicketDeliveryTimeLabel",
                "", true, false);
-            itemDT.DefaultVal = string.Format("[{0}]", timeFormat);
-            AddSectionItem(itemDT);
+            deliveryTimeItem.DefaultVal = string.Format("[{0}]", sampleTime);
+            AddSectionItem(deliveryTimeItem);
             /*****Delivery Info******/
 
             AddBarcodeItem(PrintSectionItemKey.TicketNumberBarcode, "OrderNumberBarcode", "/PosSmartDeviceCore;component/Images/barcode.png");

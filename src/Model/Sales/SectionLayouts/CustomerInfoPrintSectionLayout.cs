@@ -10,9 +10,9 @@ namespace Valvovo.PosSmartDevice.Model.Sales.SectionLayouts
         /// When items is null, no row or column counts are set and no positions are assigned.
         /// </summary>
         public CustomerInfoPrintSectionLayout(List<PrintSectionItem> items,
-                                              string resourceTextm,
+                                              string resourceText,
                                               bool isGCCEnabled = false)
-            : base(resourceTextm, isGCCEnabled)
+            : base(resourceText, isGCCEnabled)
         {
 
             if (items != null)

@@ -33,12 +33,12 @@ namespace Valvovo.PosSmartDevice.Model.SalesOrders.Sections
         {
             // The sample time is taken once, so the order time and the delivery time show the same
             // value.
-            string timeFormat = DateTime.Now.ToShortTimeString();
+            string sampleTime = DateTime.Now.ToShortTimeString();
             // With the Arabic language, AM and PM are swapped for the Arabic markers; with any
             // other language the culture's short time string stays as it is.
             if (Net.App.Language == "ar")
             {
-                timeFormat = timeFormat.Replace("AM", "ص").Replace("PM", "م");
+                sampleTime = sampleTime.Replace("AM", "ص").Replace("PM", "م");
             }
 
             AddBoolItem(PrintSectionItemKey.POS_Num, "StationNumber", "StationNumberLabel",
@@ -57,12 +57,12 @@ namespace Valvovo.PosSmartDevice.Model.SalesOrders.Sections
             // day-month-year order whatever the culture.
             item.DefaultVal = string.Format("[{0}]", DateTime.Now.ToString("dd-MM-yyyy"));
             AddSectionItem(item);
-            PrintSectionItem itemT = GetBoolSectionItem(PrintSectionItemKey.TicketTime, "OrderTime", "Time",
+            PrintSectionItem timeItem = GetBoolSectionItem(PrintSectionItemKey.TicketTime, "OrderTime", "Time",
                "", true, false);
             // Only the order time sets ResourceDefaultValueId; the delivery time below does not.
-            itemT.ResourceDefaultValueId = "OrderTime";
-            itemT.DefaultVal = string.Format("[{0}]", timeFormat);
-            AddSectionItem(itemT);
+            timeItem.ResourceDefaultValueId = "OrderTime";
+            timeItem.DefaultVal = string.Format("[{0}]", sampleTime);
+            AddSectionItem(timeItem);
             AddBoolItem(PrintSectionItemKey.ShiftCode, "ShiftCode", "ShiftCodeLabel",
                 "ShiftCodeExample", true, false);
             AddBoolItem(PrintSectionItemKey.PosUser, "PosUser", "PosUserLabel",
@@ -70,15 +70,15 @@ namespace Valvovo.PosSmartDevice.Model.SalesOrders.Sections
             AddBoolItem(PrintSectionItemKey.TicketNote, "OrderNote", "OrderInfoLabel",
                "OrderInfoExample", true, false);
 
-            PrintSectionItem itemD = GetBoolSectionItem(PrintSectionItemKey.TicketDeliveryDate, "TicketDeliveryDate", "TicketDeliveryDateLabel",
+            PrintSectionItem deliveryDateItem = GetBoolSectionItem(PrintSectionItemKey.TicketDeliveryDate, "TicketDeliveryDate", "TicketDeliveryDateLabel",
                "", true, false);
-            itemD.DefaultVal = string.Format("[{0}]", DateTime.Now.ToString("dd-MM-yyyy"));
-            AddSectionItem(itemD);
+            deliveryDateItem.DefaultVal = string.Format("[{0}]", DateTime.Now.ToString("dd-MM-yyyy"));
+            AddSectionItem(deliveryDateItem);
 
-            PrintSectionItem itemDT = GetBoolSectionItem(PrintSectionItemKey.TicketDeliveryTime, "TicketDeliveryTime", "TicketDeliveryTimeLabel",
+            PrintSectionItem deliveryTimeItem = GetBoolSectionItem(PrintSectionItemKey.TicketDeliveryTime, "TicketDeliveryTime", "TicketDeliveryTimeLabel",
                "", true, false);
-            itemDT.DefaultVal = string.Format("[{0}]", timeFormat);
-            AddSectionItem(itemDT);
+            deliveryTimeItem.DefaultVal = string.Format("[{0}]", sampleTime);
+            AddSectionItem(deliveryTimeItem);
 
             // The resource key "TicketAddressNameTime" is used as written; the info layout matches
             // this item by its key, TicketAddressName.

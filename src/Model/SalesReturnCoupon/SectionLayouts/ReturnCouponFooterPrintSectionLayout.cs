@@ -25,7 +25,6 @@ namespace Valvovo.PosSmartDevice.Model.SalesReturnCoupon.SectionLayouts
             for (int i = 0; i < items.Count; i++)
             {
                 PrintSectionItem item = items[i];
-                PrintSectionItemLayout layout = item.ItemLayout;
 
                 switch (item.Key)
                 {

@@ -27,7 +27,6 @@ namespace Valvovo.PosSmartDevice.Model.SalesReturnCoupon.SectionLayouts
             {
                 foreach (PrintSectionItem item in items)
                 {
-                    PrintSectionItemLayout layout = item.ItemLayout;
 
                     switch (item.Key)
                     {

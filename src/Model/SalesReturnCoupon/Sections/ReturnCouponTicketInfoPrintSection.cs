@@ -18,26 +18,26 @@ namespace Valvovo.PosSmartDevice.Model.SalesReturnCoupon.Sections
 
         protected override void LoadItems()
         {
-            PrintSectionItem Date = GetBoolSectionItem(Enum.PrintSectionItemKey.TicketDate, "TicketDate",
+            PrintSectionItem dateItem = GetBoolSectionItem(Enum.PrintSectionItemKey.TicketDate, "TicketDate",
     "Date", string.Empty, true, true);
             // The sample date is bracketed, e.g. "[05-03-2024]" in dd-MM-yyyy format.
-            Date.DefaultVal = '[' + DateTime.Now.ToString("dd-MM-yyyy") + ']';
-            this.AddSectionItem(Date);
-            PrintSectionItem Time = GetBoolSectionItem(Enum.PrintSectionItemKey.TicketTime, "TicketTime",
+            dateItem.DefaultVal = '[' + DateTime.Now.ToString("dd-MM-yyyy") + ']';
+            this.AddSectionItem(dateItem);
+            PrintSectionItem timeItem = GetBoolSectionItem(Enum.PrintSectionItemKey.TicketTime, "TicketTime",
                 "Time", string.Empty, true, true);
-            string TimeStr = DateTime.Now.ToShortTimeString();
+            string sampleTime = DateTime.Now.ToShortTimeString();
             // With Arabic as the app language, AM/PM markers in the sample time are swapped for
             // Arabic letters.
             if (Valvovo.Net.App.Language == "ar")
-                TimeStr = TimeStr.Replace("AM", "ص").Replace("PM", "م");
-            Time.ResourceDefaultValueId = "TicketTime";
-            Time.DefaultVal = '[' + TimeStr + ']';
-            this.AddSectionItem(Time);
+                sampleTime = sampleTime.Replace("AM", "ص").Replace("PM", "م");
+            timeItem.ResourceDefaultValueId = "TicketTime";
+            timeItem.DefaultVal = '[' + sampleTime + ']';
+            this.AddSectionItem(timeItem);
             // Unlike the other fields, the coupon number and the coupon value are passed false for
             // the optional flag.
-            PrintSectionItem No = GetBoolSectionItem(Enum.PrintSectionItemKey.TicketNumber, "SRTicketCode",
+            PrintSectionItem couponNumberItem = GetBoolSectionItem(Enum.PrintSectionItemKey.TicketNumber, "SRTicketCode",
                 "SRTicketCodeLabel", "SRTicketCodeExample", false, true);
-            this.AddSectionItem(No);
+            this.AddSectionItem(couponNumberItem);
 
             AddBarcodeItem(Enum.PrintSectionItemKey.TicketCodeBarcode, "TicketCodeBarcode",
                 "/PosSmartDeviceCore;component/Images/barcode.png", true);
@@ -47,23 +47,23 @@ namespace Valvovo.PosSmartDevice.Model.SalesReturnCoupon.Sections
     "PosCodeExample");
             this.AddBoolItem(Enum.PrintSectionItemKey.ShiftCode, "ShiftCode", "ShiftCodeLabel",
                 "ShiftCodeExample");
-            PrintSectionItem CouponValue = GetBoolSectionItem(Enum.PrintSectionItemKey.SRCouponValue, "SRCouponAmount",
+            PrintSectionItem couponValueItem = GetBoolSectionItem(Enum.PrintSectionItemKey.SRCouponValue, "SRCouponAmount",
                 "SRCouponAmountLabel", "SRCouponAmountExample", false, true);
-            this.AddSectionItem(CouponValue);
+            this.AddSectionItem(couponValueItem);
             this.AddBoolItem(Enum.PrintSectionItemKey.SRCouponExpiryDays, "SRCouponExpiryDays",
                 "SRCouponExpiryDaysLabel", "SRCouponExpiryDaysExample");
             // The expiry date uses the BoolCenter type, and both its value and its label are
             // centred.
-            PrintSectionItem SRExpiryDate = GetSectionItemByType(Enum.PrintSectionItemType.BoolCenter, Enum.PrintSectionItemKey.SRCouponExpiryDate,
+            PrintSectionItem expiryDateItem = GetSectionItemByType(Enum.PrintSectionItemType.BoolCenter, Enum.PrintSectionItemKey.SRCouponExpiryDate,
                 "SRCouponExpiryDate", "SRCouponExpiryDateLabel");
-            SRExpiryDate.DefaultVal = '[' + DateTime.Now.ToString("dd-MM-yyyy") + ']';
+            expiryDateItem.DefaultVal = '[' + DateTime.Now.ToString("dd-MM-yyyy") + ']';
             PrintSectionItemStyle expDateStyle = this.GetDefaultItemStyle();
             expDateStyle.Alignment = Enum.TextAlignment.Center;
-            SRExpiryDate.ChangeItemStyle(expDateStyle);
+            expiryDateItem.ChangeItemStyle(expDateStyle);
             PrintSectionItemStyle expDateLabelStyle = this.GetDefaultItemStyle();
             expDateLabelStyle.Alignment = Enum.TextAlignment.Center;
-            SRExpiryDate.ChangeLableStyle(expDateLabelStyle);
-            this.AddSectionItem(SRExpiryDate);
+            expiryDateItem.ChangeLableStyle(expDateLabelStyle);
+            this.AddSectionItem(expiryDateItem);
             // Add Extra Text item
             this.AddExtraTextItem();
             this.AddLineBreakItem(Enum.PrintSectionItemKey.LineBreakForTicketInfo);
