@@ -149,20 +149,20 @@ namespace Valvovo.PosSmartDevice.ViewModel
         /// </summary>
         private void OnAddAdditionalCopyPrintSetting()
         {
-            var posStationExists = true;
+            var printDesignExists = true;
             try
             {
                 var repository = new PrintDesignRepository();
-                var posStationList = repository.GetAll().ToList();
-                if (posStationList == null || posStationList.Count == 0)
+                var printDesigns = repository.GetAll().ToList();
+                if (printDesigns == null || printDesigns.Count == 0)
                 {
-                    posStationExists = false;
+                    printDesignExists = false;
                 }
-                else if (posStationList.Count(item => item.Type != PrintDesignType.SalesReturnCoupon) == 0)
+                else if (printDesigns.Count(item => item.Type != PrintDesignType.SalesReturnCoupon) == 0)
                 {
-                    posStationExists = false;
+                    printDesignExists = false;
                 }
-                if (!posStationExists)
+                if (!printDesignExists)
                 {
                     ValvovoMessageBox.ErrOk(Localizer.GetString("PDofTypeMatNotFound"));
                     return;

@@ -203,13 +203,13 @@ namespace Valvovo.PosSmartDevice.ViewModel
         private bool IsValid()
         {
             bool result = AdditionalCopyPSModel.IsValid(!string.IsNullOrWhiteSpace(AdditionalCopyPSModel.Name), Localizer.GetString("FieldIsRequired"), "Name");
-            bool result1 = AdditionalCopyPSModel.IsValid(AdditionalCopyPSModel.PrintDesignGUID != null && AdditionalCopyPSModel.PrintDesignGUID != Guid.Empty, Localizer.GetString("PrintDesignModelIsNone"), "PrintDesignGUID");
+            bool hasPrintDesign = AdditionalCopyPSModel.IsValid(AdditionalCopyPSModel.PrintDesignGUID != null && AdditionalCopyPSModel.PrintDesignGUID != Guid.Empty, Localizer.GetString("PrintDesignModelIsNone"), "PrintDesignGUID");
             
 
             // This runs on every validation, even when the name is empty. It may show a Yes/No
             // prompt and, on Yes, remove entries from PrintSettingMatGroups before any other check
             // runs.
-            bool valid = this.ValidateDuplicateGroup();
+            bool hasDuplicateGroups = this.ValidateDuplicateGroup();
 
             if(result)
             {
@@ -253,24 +253,24 @@ namespace Valvovo.PosSmartDevice.ViewModel
                     var existed = GetExistedGroup();
                     if (existed != null && existed.Count > 0)
                     {
-                        var strg=new System.Text.StringBuilder();
+                        var groupNames=new System.Text.StringBuilder();
                         foreach (var item in existed)
                         {
-                            strg.AppendLine(item.Name);
+                            groupNames.AppendLine(item.Name);
                         }
 
                         result = false;
-                        ValvovoMessageBox.ErrOk(string.Format(Localizer.GetString(existed.Count == 1 ? "AdditionalCopyPSGroupSingleExists" : "AdditionalCopyPSGroupExists"), Environment.NewLine, strg.ToString()));
+                        ValvovoMessageBox.ErrOk(string.Format(Localizer.GetString(existed.Count == 1 ? "AdditionalCopyPSGroupSingleExists" : "AdditionalCopyPSGroupExists"), Environment.NewLine, groupNames.ToString()));
                     }
                 }
 
             }
 
             // Only the name check gates the duplicate and used-elsewhere checks; the design check
-            // (result1) and the in-list duplicate check (valid) are combined only here.
-            // ValidateDuplicateGroup returns true when duplicates remain, so the result is
-            // negated.
-            return result && result1 && !valid;
+            // (hasPrintDesign) and the in-list duplicate check (hasDuplicateGroups) are combined
+            // only here. ValidateDuplicateGroup returns true when duplicates remain, so the result
+            // is negated.
+            return result && hasPrintDesign && !hasDuplicateGroups;
         }
 
         private bool ValidateDuplicateGroup()
@@ -340,8 +340,8 @@ namespace Valvovo.PosSmartDevice.ViewModel
                 }
                 else
                 {
-                    PrintDesignType printDesign = AdditionalCopyPrintSetting.GetPrintDesignType_MaOperation(AdditionalCopyPSModel.OperationType);
-                    AdditionalCopyPSModel.PrintDesginModel = printDesigns.Where(item => item.Type == printDesign)
+                    PrintDesignType printDesignType = AdditionalCopyPrintSetting.GetPrintDesignType_MaOperation(AdditionalCopyPSModel.OperationType);
+                    AdditionalCopyPSModel.PrintDesginModel = printDesigns.Where(item => item.Type == printDesignType)
                                                         .FirstOrDefault();                    
                 }
 
@@ -382,10 +382,10 @@ namespace Valvovo.PosSmartDevice.ViewModel
             // GroupGUID, so a repeated group is saved once.
             this.AdditionalCopyPSModel.PrintSettingMatGroups.Clear();
 
-            var duplicates = PrintSettingMatGroups.GroupBy(model => model.GroupGUID)
+            var groupsByGuid = PrintSettingMatGroups.GroupBy(model => model.GroupGUID)
                                           .Select(group => group.ToList());
 
-            foreach (var group in duplicates)
+            foreach (var group in groupsByGuid)
             {
                 AdditionalCopyPSModel.PrintSettingMatGroups.Add(group.FirstOrDefault());
             }

@@ -79,14 +79,14 @@ namespace Valvovo.PosSmartDevice.ViewModel
         public ObservableCollection<PrintDesign> GetData()
         {
             ObservableCollection<PrintDesign> list = new ObservableCollection<PrintDesign>();
-            var itemList = layoutRepo.GetAll().ToList();
-            if (itemList.Count > 0)
+            var designs = layoutRepo.GetAll().ToList();
+            if (designs.Count > 0)
             {
-                foreach (var item in itemList)
+                foreach (var design in designs)
                 {
-                    list.Add(item);
-                    var layoutSections = sectionRepo.GetAll(item.Id);
-                    foreach (var section in item.Sections)
+                    list.Add(design);
+                    var layoutSections = sectionRepo.GetAll(design.Id);
+                    foreach (var section in design.Sections)
                     {
                         // Sections are matched by SectionType, so only the first stored section of
                         // each type is used.
@@ -100,10 +100,10 @@ namespace Valvovo.PosSmartDevice.ViewModel
                         {
                             // Items with no stored match keep their default values and stay
                             // unselected.
-                            var tar = sectionItems.Find(i => i.Key == newItem.Key);
-                            if (tar != null)
+                            var storedItem = sectionItems.Find(i => i.Key == newItem.Key);
+                            if (storedItem != null)
                             {
-                                updateItem(newItem,tar);
+                                updateItem(newItem,storedItem);
                             }
                         }
                     }

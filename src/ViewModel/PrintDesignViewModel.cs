@@ -163,43 +163,43 @@ namespace Valvovo.PosSmartDevice.ViewModel
                 ValvovoMessageBox.ErrOk(Localizer.GetString("DuplicatedDesignLatinNameError"));
                 return;
             }
-            bool flag = true;
+            bool addToPatterns = true;
             // Saving is a full replace: the existing design and its details are deleted and
             // everything is inserted again.
             if (FindLayout())
             {
                 layoutRepo.DeleteWithDetails(PrintDesignModel.Id);
-                // flag ends up false only if the design was found in storage but Remove failed,
-                // and then it is not added to the list again.
-                flag = false;
+                // addToPatterns ends up false only if the design was found in storage but Remove
+                // failed, and then it is not added to the list again.
+                addToPatterns = false;
                 if (Patterns.Remove(Patterns.Where(i => i.Id == PrintDesignModel.Id).Single()))
                 {
-                    flag = true;
+                    addToPatterns = true;
                 }
             }
             layoutRepo.Add(PrintDesignModel);
-            foreach (PrintSection item in PrintDesignModel.Sections)
+            foreach (PrintSection section in PrintDesignModel.Sections)
             {
                 // The section is linked to the design's Id, which is expected to be set by
                 // layoutRepo.Add.
-                item.DesignId = PrintDesignModel.Id;
-                sectionRepo.Add(item);
-                foreach (PrintSectionItem i in item.Items)
+                section.DesignId = PrintDesignModel.Id;
+                sectionRepo.Add(section);
+                foreach (PrintSectionItem sectionItem in section.Items)
                 {
                     // Only selected items are stored; on reload, unselected items come back with
                     // default values.
-                    if (i.IsSelected)
+                    if (sectionItem.IsSelected)
                     {
-                        itemRepo.Add(i);
-                        if (i.Type == PrintSectionItemType.Image)
+                        itemRepo.Add(sectionItem);
+                        if (sectionItem.Type == PrintSectionItemType.Image)
                         {
                             // Images are saved separately, using the Id given by Add.
-                            itemRepo.SaveImage(i.Value, i.Id);
+                            itemRepo.SaveImage(sectionItem.Value, sectionItem.Id);
                         }
                     }
                 }
             }
-            if (flag)
+            if (addToPatterns)
             { Patterns.Add(PrintDesignModel); }
             ValvovoMessageBox.InfoBox(Localizer.GetString("SaveDone"));
             IsDirty = false;

@@ -27,8 +27,7 @@ namespace Valvovo.PosSmartDevice.Views
         public AdditionalCopyPrintSettingManagerWindow(Guid stationGuid)
         {
             InitializeComponent();            
-            // The stand-in grid builds its text columns as they are added, so the localized
-            // headers are set here rather than in XAML.
+            // The columns are added here so that their headers are localized.
             this.Title = Localizer.GetString("AdditionalCopyPSManagerTitle");
             dgAdditionalCopyPS.Columns.Add(new GridColumn { FieldName = "Number", Header = Localizer.GetString("AdditionalCopyPSNumber") });
             dgAdditionalCopyPS.Columns.Add(new GridColumn { FieldName = "Name", Header = Localizer.GetString("AdditionalCopyPSName") });

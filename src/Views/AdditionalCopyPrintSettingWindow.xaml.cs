@@ -52,8 +52,8 @@ namespace Valvovo.PosSmartDevice.Views
             lblPrintDesign.Text = Localizer.GetString("AdditionalCopyPSPrintPatternName");
             lblGroup.Text = Localizer.GetString("AdditionaCopyPSMatGroup");
             btnSave.Content = Localizer.GetString("Save");
-            // The stand-in grid shows text columns only, so a row's group is chosen in the combo
-            // box under the grid, which edits the selected row.
+            // The group column shows the group's name as text; a row's group is chosen in the
+            // combo box under the grid, which edits the selected row.
             dgAdditionalCopyPSGroups.Columns.Add(new GridColumn { FieldName = "Group.Name", Header = Localizer.GetString("AdditionaCopyPSMatGroup") });
             this.Model = psModel;
             this.StationGuid = stationGuid;
@@ -106,9 +106,9 @@ namespace Valvovo.PosSmartDevice.Views
             if ((sender as ComboBoxEdit).SelectedItem == null) return;
             KeyValuePair<MaterialOperationType, String> keyValueItem = (KeyValuePair<MaterialOperationType, String>)((sender as ComboBoxEdit).SelectedItem);
             PrintDesignType pdType = PrintDesignType.None;
-            // For a new setting, operation type 0 offers Sales designs; otherwise the design type
-            // is derived from the operation type.
-            if ((int)keyValueItem.Key == 0 && this.Model == null)
+            // For a new setting, the Sales operation type offers Sales designs; otherwise the
+            // design type is derived from the operation type.
+            if (keyValueItem.Key == MaterialOperationType.Sales && this.Model == null)
             {
                 pdType = PrintDesignType.Sales;
             }

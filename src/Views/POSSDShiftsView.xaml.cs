@@ -50,7 +50,7 @@ namespace Valvovo.PosSmartDevice.Views
         /// </summary>
         private void ColumnChooserButtonClicked(object sender, RoutedEventArgs e)
         {
-            GridGrid.ShowColumnChooser();
+            ShiftsTableView.ShowColumnChooser();
         }
 
         /// <summary>

@@ -60,9 +60,9 @@ namespace Valvovo.PosSmartDevice.Views
 
             handle = new WindowInteropHelper(this) { Owner = owner };
 
-           PrintPreviewUserControl previewWindow = new PrintPreviewUserControl(Model);
-            PrintPreviewerGrid.Children.Add(previewWindow);
-            Grid.SetRow(previewWindow, 1);
+           PrintPreviewUserControl previewControl = new PrintPreviewUserControl(Model);
+            PrintPreviewerGrid.Children.Add(previewControl);
+            Grid.SetRow(previewControl, 1);
         }
 
 
@@ -82,8 +82,7 @@ namespace Valvovo.PosSmartDevice.Views
             var isUsed = true;
             if (Model != null)
             {
-                var id = Model.Id;
-                isUsed = repository.IsPrintDesignUsed(id);
+                isUsed = repository.IsPrintDesignUsed(Model.Id);
             }
             this.cmbPDT.IsEnabled = !isUsed;
         }
@@ -151,10 +150,7 @@ namespace Valvovo.PosSmartDevice.Views
         {
             if (DataContext == null)
             {
-                var vm = new PrintDesignViewModel(this, Model, patterns,pdmViewModel);
-               
-
-                DataContext = ViewModel = vm;
+                DataContext = ViewModel = new PrintDesignViewModel(this, Model, patterns,pdmViewModel);
             }
         }
 
@@ -230,16 +226,15 @@ namespace Valvovo.PosSmartDevice.Views
         /// </summary>
         void SwitchLanguage()
         {
-            var eLang = GetCurrentLanguageResource();
+            var resourceName = GetCurrentLanguageResource();
             var currentLanguage = GetCurrentLanguage();
             var assembly = Assembly.GetExecutingAssembly();
-            var resourceInfo = assembly.GetManifestResourceInfo(eLang);
-            using var reader = new ResourceReader(assembly.GetManifestResourceStream(eLang));
+            using var reader = new ResourceReader(assembly.GetManifestResourceStream(resourceName));
             var resourcePairs = new Dictionary<string, string>();
-            var eri = reader.GetEnumerator();
-            while (eri.MoveNext())
+            var entries = reader.GetEnumerator();
+            while (entries.MoveNext())
             {
-                resourcePairs.Add(Convert.ToString(eri.Key), Convert.ToString(eri.Value));
+                resourcePairs.Add(Convert.ToString(entries.Key), Convert.ToString(entries.Value));
             }
 
             this.ViewModel.LinePatterns.Clear();
